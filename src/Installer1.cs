@@ -54,14 +54,12 @@ namespace SearchTool
             try
             {
                 Assembly assembly = Assembly.GetExecutingAssembly();
-                // This keeps the trailing backslash and the checks below add another, giving a
-                // doubled separator in the built path.
-                string filepath = assembly.Location.Remove(assembly.Location.LastIndexOf(@"\")) + @"\";
+                string filepath = Path.GetDirectoryName(assembly.Location) + Path.DirectorySeparatorChar;
                 // 反安裝恢復
-                if (File.Exists(filepath + @"\" + @"IPDeviceManage.dll.log"))
-                    File.Delete(filepath + @"\" + @"IPDeviceManage.dll.log");
-                if (File.Exists(filepath + @"\" + @"IPDevices.xml"))
-                    File.Delete(filepath + @"\" + @"IPDevices.xml");
+                if (File.Exists(filepath + @"IPDeviceManage.dll.log"))
+                    File.Delete(filepath + @"IPDeviceManage.dll.log");
+                if (File.Exists(filepath + @"IPDevices.xml"))
+                    File.Delete(filepath + @"IPDevices.xml");
             }
             catch (Exception)
             { }
@@ -83,12 +81,12 @@ namespace SearchTool
             try
             {
                 Assembly assembly = Assembly.GetExecutingAssembly();
-                string filepath = assembly.Location.Remove(assembly.Location.LastIndexOf(@"\")) + @"\";
+                string filepath = Path.GetDirectoryName(assembly.Location) + Path.DirectorySeparatorChar;
                 // 反安裝恢復
-                if (File.Exists(filepath + @"\" + @"IPDeviceManage.dll.log"))
-                    File.Delete(filepath + @"\" + @"IPDeviceManage.dll.log");
-                if (File.Exists(filepath + @"\" + @"IPDevices.xml"))
-                    File.Delete(filepath + @"\" + @"IPDevices.xml");
+                if (File.Exists(filepath + @"IPDeviceManage.dll.log"))
+                    File.Delete(filepath + @"IPDeviceManage.dll.log");
+                if (File.Exists(filepath + @"IPDevices.xml"))
+                    File.Delete(filepath + @"IPDevices.xml");
             }
             catch (Exception)
             { }

@@ -43,5 +43,30 @@ namespace SearchTool.db
         /// </summary>
         [DllImport("autofocus.dll")]
         public static unsafe extern int connectstream(UInt32 ip, Int32 port, int httpport, Byte* userName, Byte* password);
+
+        /// <summary>
+        /// Command numbers of the device library beside the plain ones (1-14, 24, 25, 28, 39).
+        /// </summary>
+        public enum EUIManageCommand
+        {
+            COMMAND_WEBVIEW = 17,
+            COMMAND_SETEXTERNALRIGHT = 18,
+            COMMAND_GETEXTERNALRIGHT = 19,
+            COMMAND_CHECKDLGRIGHT = 20,
+            COMMAND_GETTYPENAME = 21,
+            COMMAND_CHECKSTATUSALL = 22,
+            COMMAND_UPDATE = 23
+        }
+
+        /// <summary>
+        /// Command numbers of the camera account operations.
+        /// </summary>
+        public enum OpType
+        {
+            GetAccount = 30,
+            AddAccount = 31,
+            ModAccount = 32,
+            DelAccount = 33
+        }
     }
 }

@@ -18,14 +18,14 @@ namespace SearchTool.log
         public static void Logger(string msg)
         {
             // The system folder path is used only to find the system drive; cutting at the first
-            // backslash leaves the drive part, e.g. "C:".
+            // separator leaves the drive part, e.g. "C:" (Mono gives "", the root).
             String drive_path = Environment.GetFolderPath(System.Environment.SpecialFolder.System);
-            drive_path = drive_path.Substring(0, drive_path.IndexOf("\\"));
-            string path = drive_path + "\\Log";
+            drive_path = drive_path.Substring(0, Math.Max(0, drive_path.IndexOf(Path.DirectorySeparatorChar)));
+            string path = drive_path + Path.DirectorySeparatorChar + "Log";
             // Year and month are joined without padding, so May 2024 gives folder "20245" and
             // December gives "202412".
-            string path2 = path + "\\" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString();
-            string path3 = path2 + "\\" + DateTime.Now.Day.ToString() + ".Log";
+            string path2 = path + Path.DirectorySeparatorChar + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString();
+            string path3 = path2 + Path.DirectorySeparatorChar + DateTime.Now.Day.ToString() + ".Log";
             // This tests the file path, not the folder, so CreateDirectory runs whenever the day's
             // file is missing; it does nothing if the folder already exists.
             if (!Directory.Exists(path3))

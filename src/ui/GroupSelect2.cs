@@ -69,7 +69,7 @@ namespace SearchTool.ui
            void GroupSelect2Load(object Sender, EventArgs e)
            {
                treeView1.Nodes.Clear();
-               this.Icon = Resources.install_36;
+               this.Icon = Properties.Resources.install_36;
                treeView1.ImageList = this.imageList1;
                //初始数据
                IGetGroupInfo groupservice = new GroupInfoService();

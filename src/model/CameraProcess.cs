@@ -1,0 +1,6 @@
+namespace SearchTool.model
+{
+    public class CameraProcess
+    {
+    }
+}

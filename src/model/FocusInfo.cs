@@ -1,0 +1,12 @@
+namespace SearchTool.model
+{
+    public class FocusInfo
+    {
+        private string _focos;
+        public string Focos
+        {
+            get { return _focos; }
+            set { _focos = value; }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+namespace SearchTool.ui
+{
+    public partial class UpdataCameraLoadingProgressForUpFw : Form
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+namespace SearchTool.ui
+{
+    public partial class UpdataMCUForm : Form
+    {
+        public UpdataMCUForm(string cameraIds)
+        {
+        }
+    }
+}
