@@ -10,9 +10,9 @@ namespace SearchTool.common
         public void Download(String URL, String Dir)
         {
             WebClient client = new WebClient();
-            // The name is the text after the last backslash, so "a\b.cfg" gives "b.cfg". A URL
-            // with no backslash yields the whole URL.
-            String strFileName = URL.Substring(URL.LastIndexOf("\\") + 1);
+            // The name is the text after the last backslash or slash, so "a\b.cfg" and "a/b.cfg"
+            // give "b.cfg".
+            String strFileName = URL.Substring(URL.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
             // Dir is joined by plain concatenation, so it must end with a separator: "C:\dl" plus
             // "b.cfg" gives "C:\dlb.cfg".
             String strFilePath = Dir + strFileName;

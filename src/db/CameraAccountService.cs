@@ -4,6 +4,7 @@ using SearchTool.model;
 using SearchTool.log;
 using System.Security;
 using System.Text;
+using System.Xml;
 
 namespace SearchTool.db
 {
@@ -18,11 +19,25 @@ namespace SearchTool.db
             string did = deviceId.ToString();
             StringBuilder strxml = new StringBuilder("<xml><deviceid>" + did + "</deviceid></xml>");
             StringBuilder outputxml = new StringBuilder(1024);
-            int outputlen = outputxml.Length;
+            int outputlen = outputxml.Capacity;
             int ret = IpCameraControlService.IPDeviceManage((int)(IpCameraControlService.OpType.GetAccount),
                 strxml, strxml.Length,
                 outputxml, ref outputlen, null);
-            return null;
+            List<UserMember> accounts = new List<UserMember>();
+            if (ret != 0)
+            {
+                LoggerSetting.WriteLog("CameraInfoService", "root", "getCameraCount", "fail to get camera count");
+                return accounts;
+            }
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(outputxml.ToString());
+            foreach (XmlNode node in doc.SelectNodes("xml/account"))
+            {
+                UserMember member = new UserMember();
+                member.UserName = node["user"].InnerText;
+                accounts.Add(member);
+            }
+            return accounts;
         }
 
         public int addCameraCount(int deviceId, string username, string passwd)

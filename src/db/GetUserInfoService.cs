@@ -72,8 +72,8 @@ namespace SearchTool.db
           uint uint32DeviceIp = (uint)ipAddress;
           // ASCII turns any non-ASCII character into '?', so such names and passwords reach
           // connectstream changed.
-          byte[] utf8Username = System.Text.Encoding.ASCII.GetBytes(username);
-          byte[] utf8Password = System.Text.Encoding.ASCII.GetBytes(password);
+          byte[] utf8Username = System.Text.Encoding.ASCII.GetBytes(username + "\0");
+          byte[] utf8Password = System.Text.Encoding.ASCII.GetBytes(password + "\0");
           // Both arrays stay pinned only inside these fixed blocks, for the length of the native
           // call.
           fixed (byte* usernameP = utf8Username)
@@ -175,8 +175,8 @@ namespace SearchTool.db
             IPAddress ipaddress = IPAddress.Parse(deviceIp);
             long ipAddress = ipaddress.Address;
             uint uint32DeviceIp = (uint)ipAddress;
-            byte[] utf8Username = System.Text.Encoding.ASCII.GetBytes(username);
-            byte[] utf8Password = System.Text.Encoding.ASCII.GetBytes(password);
+            byte[] utf8Username = System.Text.Encoding.ASCII.GetBytes(username + "\0");
+            byte[] utf8Password = System.Text.Encoding.ASCII.GetBytes(password + "\0");
             fixed (byte* usernameP = utf8Username)
             {
               fixed (byte* passwordP = utf8Password)
