@@ -47,7 +47,6 @@ namespace SearchTool.ui
             // 
             // UM_lstAccount
             // 
-            this.UM_lstAccount.ItemHeight = 12;
             this.UM_lstAccount.Location = new System.Drawing.Point(12, 12);
             this.UM_lstAccount.Name = "UM_lstAccount";
             this.UM_lstAccount.Size = new System.Drawing.Size(266, 100);
