@@ -103,7 +103,7 @@ namespace SearchTool
             }
             treeView1.ExpandAll();
             TreeNode[] found = treeView1.Nodes.Find(current, true);
-            if (found.Length > 0 || treeView1.Nodes.Count > 0)
+            if (treeView1.Nodes.Count > 0)
             {
                 treeView1.SelectedNode = found.Length > 0 ? found[0] : treeView1.Nodes[0];
                 groupId = int.Parse(treeView1.SelectedNode.Name);
