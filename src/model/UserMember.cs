@@ -9,13 +9,6 @@ namespace SearchTool.model
             set { _userName = value; }
         }
 
-        private string _password;
-        public string Password
-        {
-            get { return _password; }
-            set { _password = value; }
-        }
-
         private string _sex;
         public string Sex
         {
