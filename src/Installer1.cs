@@ -111,9 +111,16 @@ namespace SearchTool
                 // is called because uninstall cannot close it.
                 foreach (Process p in processes)
                 {
-                    if (p.ProcessName == "SearchTool")
+                    try
                     {
-                        i ++;
+                        if (p.ProcessName == "SearchTool")
+                        {
+                            i ++;
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The process ended during the scan.
                     }
                 }
                 if (i >= 1)

@@ -136,7 +136,6 @@ namespace SearchTool
                 }
                 dataGridView1.Columns["password"].Visible = false;
             }
-            detailsLabel.Text = "";
             dataGridView1.Rows.Clear();
             foreach (DataRow row in table.Rows)
             {
@@ -146,6 +145,8 @@ namespace SearchTool
                 dataGridView1.Rows.Add(values);
                 CommonSet.cameraTable[int.Parse(row["id"].ToString()).ToString()] = row["number"];
             }
+            // Under Mono the grid tells of a row of the old list while it is cleared and refilled.
+            dataGridView1_SelectionChanged(this, EventArgs.Empty);
             checkBox1.Checked = false;
             foreach (CamerTypeMess counts in new CamerControlService().GetCamerTypeMessageToSimple())
             {
@@ -300,6 +301,7 @@ namespace SearchTool
         /// </summary>
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
+            detailsLabel.Text = "";
             // While a row is being added its cells are still empty.
             if (dataGridView1.CurrentRow == null || dataGridView1.CurrentRow.Cells["id"].Value == null)
             {
@@ -309,7 +311,6 @@ namespace SearchTool
             CameraInfoService service = new CameraInfoService();
             IList<CameraMess> device = service.getSelectedDeviceMsg(id, "yes");
             IList<CameraMess> net = service.getDeviceNetInfo(id);
-            detailsLabel.Text = "";
             if (device.Count == 0 || net.Count == 0)
             {
                 return;
@@ -515,7 +516,8 @@ namespace SearchTool
         {
             try
             {
-                Process.Start(url);
+                // Mono's Process.Start cannot open an address on Unix; the desktop's opener can.
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", url) { UseShellExecute = false } : new ProcessStartInfo(url));
             }
             catch (Exception ex)
             {

@@ -331,10 +331,11 @@ namespace SearchTool.db
 
       // Holds the native return code, not a length. 0 means success.
       int length1 = -1;
-      StringBuilder Builder = new StringBuilder();
-      // The declaration names GB2312, which matches the decoding in ArrayToString.
-      Builder.Append("<?xml version=\"1.0\" encoding=\"GB2312\"?>");
-      Builder.Append("<xml><IDlist>"+CID+"</IDlist><user>"+UserName+"</user><pwd>"+Password+"</pwd><httpPort>"+HttpPort+"</httpPort></xml>");
+      // The declaration names GB2312, which matches the decoding in ArrayToString. The request is
+      // built in one piece: Mono garbles a builder of several chunks when it copies it back after
+      // the first call.
+      StringBuilder Builder = new StringBuilder("<?xml version=\"1.0\" encoding=\"GB2312\"?>"
+        + "<xml><IDlist>"+CID+"</IDlist><user>"+UserName+"</user><pwd>"+Password+"</pwd><httpPort>"+HttpPort+"</httpPort></xml>");
       StringBuilder strBuilde = new StringBuilder(1024);
       byte[] utf8asciiint = new byte[1000000];
       fixed (byte* s = utf8asciiint)

@@ -125,14 +125,15 @@ namespace SearchTool.ui
                 }
                 faillCount++;
             }
+            // Shown from the thread of this form: Mono mixes up the modal windows of two threads.
             if(!flag)
             {
              returnMassege = CommonSet.GetLangageValue("AM_2039").ToString();
-             MessageBox.Show(string.Format("{0}{1}", returnMassege, CommonSet.GetLangageValue("AM_2082").ToString()), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+             this.Invoke((MethodInvoker)delegate { MessageBox.Show(string.Format("{0}{1}", returnMassege, CommonSet.GetLangageValue("AM_2082").ToString()), CommonSet.GetLangageValue("MessageBoxTitle").ToString()); });
             }
             else
             {
-            MessageBox.Show(returnMassege, CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+            this.Invoke((MethodInvoker)delegate { MessageBox.Show(returnMassege, CommonSet.GetLangageValue("MessageBoxTitle").ToString()); });
             }
             GetData(); 
         }

@@ -468,11 +468,11 @@ int command(int fid, const Str& q, char* ret, int* retLen) {
         return 1;
     case 21:  // model name
         return c ? reply("<xml>" + el("model", (*c)["model"]) + "</xml>", ret, retLen) : -1;
-    case 22: {  // check a login on cameras: Ret 0 ok, 0x67 camera not found/offline, 100 wrong login
+    case 22: {  // check a login on cameras: Ret 0 ok, 0x67 camera not found/offline, 1 wrong login
         Str u = tag(q, "user"), p = tag(q, "pwd"), r = "<xml><Checklist>";
         for (int id : idList(tag(q, "IDlist"))) {
             Cam* k = findCam(id);
-            int rc = !k || (*k)["online"] != "1" ? 0x67 : k->hasAccount(u, p) ? 0 : 100;
+            int rc = !k || (*k)["online"] != "1" ? 0x67 : k->hasAccount(u, p) ? 0 : 1;
             r += "<Camera>" + el("CameraId", std::to_string(id)) + el("Ret", std::to_string(rc)) + el("user", u) + el("password", p) +
                  el("HttPort", k ? (*k)["httpport"] : "0") + el("StreamPort", k ? (*k)["streamport"] : "0") + "</Camera>";
         }
@@ -571,22 +571,13 @@ int startUpgrade(const char* idList_, const char* file, bool mcu, ProgressFn p, 
     return 0;
 }
 
-// Mono copies a StringBuilder request back after each call and garbles the first chunk of a
-// builder made of several (CheckUserAllOrSingel's Append calls, sent twice); the request then
-// still holds "<xml" within the cmdLen characters the caller passes.
-Str request(const char* cmd, int cmdLen) {
-    Str s = cmd ? cmd : "";
-    const void* x = s.find("<xml") == Str::npos && cmdLen > 0 ? memmem(cmd, cmdLen, "<xml", 4) : nullptr;
-    return x ? Str((const char*)x) : s;
-}
-
 // connectstream's user and password come from byte arrays; empty ones arrive as null.
 Str cstr(const unsigned char* s) { return s ? Str((const char*)s) : Str(); }
 }  // namespace
 
 extern "C" {
-int IPDeviceManage(int fid, const char* cmd, int cmdLen, char* ret, int* retLen, void*) {
-    return command(fid, request(cmd, cmdLen), ret, retLen);
+int IPDeviceManage(int fid, const char* cmd, int, char* ret, int* retLen, void*) {
+    return command(fid, cmd ? cmd : "", ret, retLen);
 }
 
 int IPDeviceManage2(int fid, const char* cmd, int cmdLen, char* ret, int* retLen, void* cb) {

@@ -149,7 +149,7 @@ namespace SearchTool.Tests
             Assert.Equal(0, users.SetUserPassword(1, "192.168.1.101", "admin", "admin", 8000, 554, "yes", true));
             Assert.Equal("http://192.168.1.101:8000/", new CommonFunctions().openCameraByBrowser(1));
             Assert.Equal("http://192.168.1.101:8000/setting.html", users.getUserConfigWeb(1));
-            Assert.Equal(new[] { 0, 100, 0x67 }, users.CheckUserAllOrSingel("1,2,7", 80, "admin", "admin").Select(c => c.Ret));
+            Assert.Equal(new[] { 0, 1, 0x67 }, users.CheckUserAllOrSingel("1,2,7", 80, "admin", "admin").Select(c => c.Ret));
         }
 
         [Fact]

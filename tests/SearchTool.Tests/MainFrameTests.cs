@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -195,7 +196,7 @@ namespace SearchTool.Tests
         }
 
         [Fact]
-        public void TheSelectedCamerasDetailsAreShown()
+        public void TheCurrentCamerasDetailsAreShownAfterEachFilling()
         {
             using (MainFrame f = Open())
             {
@@ -204,19 +205,48 @@ namespace SearchTool.Tests
                 Assert.Contains(CommonSet.GetLangageValue("DI_lblIp") + " 127.0.0.12", details);
                 Assert.Contains(CommonSet.GetLangageValue("DI_lblName") + " Cam2", details);
                 Assert.Contains(CommonSet.GetLangageValue("DI_lblNetmask") + " 255.0.0.0", details);
+                Click(f, "refreshMenuItem");
+                Assert.Contains(CommonSet.GetLangageValue("DI_lblIp") + " " + Grid(f).CurrentRow.Cells["ip"].Value + Environment.NewLine, F<Label>(f, "detailsLabel").Text);
+                F<TreeView>(f, "treeView1").SelectedNode = F<TreeView>(f, "treeView1").Nodes.Find("4", true)[0];
+                Assert.Equal("", F<Label>(f, "detailsLabel").Text);
             }
         }
 
         [Fact]
         public void HomeAndSettingPagesOpenTheCamerasAddress()
         {
-            using (MainFrame f = Open())
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"$0.log\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
             {
-                Grid(f).CurrentCell = Grid(f).Rows[1].Cells["ip"];
-                // No browser here, so the address comes back in the "can't open" message.
-                Assert.Equal(new[] { Text("AM_2231", "http://127.0.0.12:80/") }, Click(f, "linkHomeMenuItem"));
-                Assert.Equal(new[] { Text("AM_2231", "http://127.0.0.12:80/setting.html") }, Click(f, "linkSetMenuItem"));
+                using (MainFrame f = Open())
+                {
+                    Grid(f).CurrentCell = Grid(f).Rows[1].Cells["ip"];
+                    Assert.Empty(Click(f, "linkHomeMenuItem").Concat(Click(f, "linkSetMenuItem")));
+                }
+                string log = Path.Combine(dir, "xdg-open.log");
+                for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal(new[] { "http://127.0.0.12:80/", "http://127.0.0.12:80/setting.html" }, File.ReadAllLines(log).OrderBy(l => l.Length));
             }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+        }
+
+        [Fact]
+        public void ALanguageItemWritesItsLanguageIntoVersionXml()
+        {
+            string file = Path.Combine(TestEnvironment.Folder, "Version.xml"), saved = File.ReadAllText(file);
+            try
+            {
+                using (MainFrame f = Open())
+                {
+                    Assert.Equal(new[] { CommonSet.GetLangageValue("AM_2251") }, TestEnvironment.Answering(() => F<ToolStripMenuItem>(f, "toolStripMenuItem5").PerformClick(), null, DialogResult.Cancel));
+                }
+                Assert.Contains("<language>zh_CN</language>", File.ReadAllText(file));
+            }
+            finally { File.WriteAllText(file, saved); }
         }
 
         [Fact]

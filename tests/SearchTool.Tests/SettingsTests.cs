@@ -120,18 +120,6 @@ namespace SearchTool.Tests
         }
 
         [Fact]
-        public void LoginChecksTheCamerasIntoTheUpgradesList()
-        {
-            Start();
-            InformationProcess process = new InformationProcess();
-            var cameras = new List<CameraForUpdataInfor> { new CameraForUpdataInfor { ICamId = 1, HttpPort = 80, User = "admin", Password = "admin" }, new CameraForUpdataInfor { ICamId = 2, HttpPort = 80 } };
-            DialogResult result = DialogResult.None;
-            TestEnvironment.Answering(() => result = new Login(cameras, process).ShowDialog(), f => Press(f, "CM_btnOK"));
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Equal(new[] { "1:0", "2:100" }, process.ListCheckCamer.Select(c => c.Cameraid + ":" + c.Ret));
-        }
-
-        [Fact]
         public void LoginOfOneCameraRefusesAWrongPassword()
         {
             Start();

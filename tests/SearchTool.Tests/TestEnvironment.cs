@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using SearchTool.common;
 using SearchTool.db;
+using Xunit;
 
 namespace SearchTool.Tests
 {
@@ -31,21 +32,30 @@ namespace SearchTool.Tests
 
         /// <summary>
         /// Runs the action while every modal window it opens is handed to answer (for message
-        /// boxes: closed with OK); returns the texts of the message boxes shown.
+        /// boxes: closed with reply); returns the texts of the message boxes shown. A window still
+        /// open after half a minute is closed and fails the test.
         /// </summary>
-        public static List<string> Answering(Action action, Action<Form> answer = null)
+        public static List<string> Answering(Action action, Action<Form> answer = null, DialogResult reply = DialogResult.OK)
         {
             var shown = new List<string>();
             var seen = new HashSet<Form>();
+            var stuck = new HashSet<string>();
+            DateTime deadline = DateTime.Now.AddSeconds(30);
             using (new System.Threading.Timer(_ =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!f.Modal || !f.IsHandleCreated || !seen.Add(f)) continue;
+                    if (!f.Modal || !f.IsHandleCreated) continue;
+                    if (DateTime.Now > deadline)
+                    {
+                        lock (stuck) stuck.Add(f.GetType().Name);
+                        f.BeginInvoke((MethodInvoker)delegate { f.DialogResult = DialogResult.Cancel; f.Close(); });
+                    }
+                    if (!seen.Add(f)) continue;
                     f.BeginInvoke((MethodInvoker)delegate
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null) { lock (shown) shown.Add((string)text.GetValue(f)); f.DialogResult = DialogResult.OK; }
+                        if (text != null) { lock (shown) shown.Add((string)text.GetValue(f)); f.DialogResult = reply; }
                         else if (answer != null) answer(f);
                         else f.Close();
                     });
@@ -54,6 +64,7 @@ namespace SearchTool.Tests
             {
                 action();
             }
+            Assert.True(stuck.Count == 0, "Still open after half a minute: " + string.Join(", ", stuck));
             return shown;
         }
     }

@@ -93,9 +93,10 @@ namespace SearchTool.Tests
 
         /// <summary>
         /// Opens the firmware dialog with the package and answers its windows: the camera list
-        /// with listAnswer, the upgrade window by starting the upgrade of all and closing when done.
+        /// with listAnswer, the upgrade window and the windows it opens with processAnswer, or by
+        /// starting the upgrade of all and closing when done.
         /// </summary>
-        static InformationProcess UpgradeFirmware(string package, Action<Form> listAnswer)
+        static InformationProcess UpgradeFirmware(string package, Action<Form> listAnswer, Action<Form> processAnswer = null)
         {
             InformationProcess process = null;
             var form = new UpdateFirmwareForm1("1,2,3");
@@ -104,6 +105,7 @@ namespace SearchTool.Tests
             {
                 if (f is UpdateFirmwareForm1) { Run(f, "btnUpgrade_Click"); f.Close(); }
                 else if (f is UpdataCameraListForm) listAnswer(f);
+                else if (processAnswer != null) { process = f as InformationProcess ?? process; processAnswer(f); }
                 else if ((process = f as InformationProcess) != null)
                 {
                     Field<CheckBox>(f, "checkBox1").Checked = true;
@@ -130,8 +132,30 @@ namespace SearchTool.Tests
         public void CancelInTheCameraListStopsBeforeAnyCameraChanges()
         {
             Start();
-            Assert.Null(UpgradeFirmware(Package("2.3.105"), f => Run(f, "btnCancel_Click")));
+            bool listed = false;
+            Assert.Null(UpgradeFirmware(Package("2.3.105"), f => { listed = true; Run(f, "btnCancel_Click"); }));
+            Assert.True(listed);
             Assert.Equal("2.3.101", Cam(1).Firmware);
+        }
+
+        [Fact]
+        public void LoginInTheUpgradeWindowMarksTheCameraThatRefusesIt()
+        {
+            Start();
+            new CameraAccountService().addCameraCount(1, "guest", "guest");
+            InformationProcess process = UpgradeFirmware(Package("2.3.105"), f => { Run(f, "btnSelectAll_Click"); Run(f, "btnOk_Click"); }, f =>
+            {
+                if (f is Login)
+                {
+                    Field<TextBox>(f, "AD_txtUsername").Text = Field<TextBox>(f, "AD_txtPassword").Text = "guest";
+                    Run(f, "CM_btnOK_Click");
+                    return;
+                }
+                Field<CheckBox>(f, "checkBox1").Checked = true;
+                Run(f, "btnLogin_Click");
+                f.Close();
+            });
+            Assert.Equal(new[] { L("AM_2183"), L("AM_2217") }, process.ShowList.Select(c => c.Status));
         }
 
         [Fact]
