@@ -139,7 +139,8 @@ namespace SearchTool.ui
                 }
                 if (-20 == result)
                 {
-                    MessageBox.Show("The IP address is in use", "Message");
+                    // Shown from the thread of this form: Mono mixes up the modal windows of two threads.
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("The IP address is in use", "Message"); });
                     return;
                 }
                 if ( 0 == result )
@@ -153,7 +154,7 @@ namespace SearchTool.ui
             }
             GetData();
             ResultForm resultForm = new ResultForm(config, modifiedResults ,true);
-            resultForm.ShowDialog(this);
+            this.Invoke((MethodInvoker)delegate { resultForm.ShowDialog(this); });
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
