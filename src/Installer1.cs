@@ -104,18 +104,18 @@ namespace SearchTool
             {
                 //反安裝時，若工具仍在執行，解除安裝程序無法關閉主程序，導致無法解除安裝。
                 //故須透過此方法關閉工具。
-                int i = 0;
                 Process[] processes = null;
                 processes = System.Diagnostics.Process.GetProcesses();
-                // Counts running processes named "SearchTool"; if the tool is still open, Rollback
-                // is called because uninstall cannot close it.
+                // Closes every running process named "SearchTool", so that the uninstall can remove
+                // the tool.
                 foreach (Process p in processes)
                 {
                     try
                     {
                         if (p.ProcessName == "SearchTool")
                         {
-                            i ++;
+                            p.Kill();
+                            p.WaitForExit();
                         }
                     }
                     catch (InvalidOperationException)
@@ -123,13 +123,8 @@ namespace SearchTool
                         // The process ended during the scan.
                     }
                 }
-                if (i >= 1)
-                {
-                    this.Rollback(savedState);
-                }
             }
-            // Incremented on every call, including ones that roll back, so later calls skip the
-            // check.
+            // Incremented on every call, so later calls skip the check.
             beforeUninstallCount++;
             base.OnBeforeUninstall(savedState);
         }

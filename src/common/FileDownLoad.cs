@@ -34,7 +34,7 @@ namespace SearchTool.common
                 BinaryReader breader = new BinaryReader(fs);
                 byte[] bstrFileSource = breader.ReadBytes((int)fs.Length);
 
-                FileStream fDest = new FileStream(strFilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream fDest = new FileStream(strFilePath, FileMode.Create, FileAccess.Write);
 
                 fDest.Write(bstrFileSource, 0, (int)fs.Length);
                 fDest.Close();

@@ -69,15 +69,15 @@ namespace SearchTool.common
 
         doc.Save(filePath);
         // The new language is only saved here. It takes effect only if the user accepts the
-        // restart. Errors are swallowed without logging.
+        // restart. Errors are logged.
         if (MessageBox.Show(CommonSet.GetLangageValue("AM_2251").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString(), MessageBoxButtons.OKCancel) == DialogResult.OK)
         {
           Application.Restart();
         }
       }
-      catch (Exception)
+      catch (Exception ex)
       {
-
+        LoggerSetting.WriteLog("GetVersion", "root", "SetLanguage", ex.Message);
       }
     }
     public void setLanguage(string type)

@@ -39,9 +39,9 @@ namespace SearchTool.db
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and swallowed, so the caller still receives result, which
-                // stays 0 if the call itself threw.
+                // Exceptions are logged and swallowed; the caller receives -1, a failed search.
                 LoggerSetting.WriteLog("CameraTypeService", "root", "GetCamerTypeMessage", ex.Message);
+                result = -1;
             }
             return result;
         }

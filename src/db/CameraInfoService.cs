@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Security;
 using System.Text;
 using System.Xml;
 using SearchTool.model;
@@ -368,9 +369,7 @@ namespace SearchTool.db
 		/// <returns></returns>
 		public int addCamera(string ip, string type, string username, string password)
 		{
-			// Values are concatenated into the XML without escaping, so a '<' or '&' in any
-			// argument changes the request structure.
-			StringBuilder xmlMsg = new StringBuilder("<xml><deviceadd><ip>" + ip + "</ip><type>" + type + "</type><accessuser>" + username + "</accessuser><accesspwd>" + password + "</accesspwd></deviceadd></xml>");
+			StringBuilder xmlMsg = new StringBuilder("<xml><deviceadd><ip>" + SecurityElement.Escape(ip) + "</ip><type>" + SecurityElement.Escape(type) + "</type><accessuser>" + SecurityElement.Escape(username) + "</accessuser><accesspwd>" + SecurityElement.Escape(password) + "</accesspwd></deviceadd></xml>");
 			int limit = 0;
 			// Write-only commands pass a null output buffer with limit 0; only the return code
 			// matters.

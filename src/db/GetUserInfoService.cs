@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml;
 using System.Net;
+using System.Security;
 
 using SearchTool.model;
 using SearchTool.control;
@@ -56,7 +57,7 @@ namespace SearchTool.db
     public unsafe int SetUserPassword(int deviceId, string deviceIp, string username, string password, int httpPort, int streamPort, string check, bool checkConnectstream)
     {
       // The reply buffer is null and length is 0, so only the return code of this command is used.
-      StringBuilder strBuilder = new StringBuilder("<xml><deviceid>" + deviceId + "</deviceid>" + "<accessuser>" + username + "</accessuser>" + "<accesspwd>" + password + "</accesspwd> " + "<accesshttpport>" + httpPort + "</accesshttpport>" + "<accessstreamport>" + streamPort + "</accessstreamport>" + "<check>" + check + "</check></xml>");
+      StringBuilder strBuilder = new StringBuilder("<xml><deviceid>" + deviceId + "</deviceid>" + "<accessuser>" + SecurityElement.Escape(username) + "</accessuser>" + "<accesspwd>" + SecurityElement.Escape(password) + "</accesspwd> " + "<accesshttpport>" + httpPort + "</accesshttpport>" + "<accessstreamport>" + streamPort + "</accessstreamport>" + "<check>" + check + "</check></xml>");
       int length = 0 ;
       int nRet = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_SETEXTERNALRIGHT, strBuilder, strBuilder.Length, null, ref length, null);
 
@@ -156,7 +157,7 @@ namespace SearchTool.db
     public int CID = 0;
     public unsafe int SetUserPassword(int deviceId, string deviceIp, string username, string password, int httpPort, int streamPort, string check,int CID)
     {
-      StringBuilder strBuilder = new StringBuilder("<xml><deviceid>" + deviceId + "</deviceid>" + "<accessuser>" + username + "</accessuser>" + "<accesspwd>" + password + "</accesspwd> " + "<accesshttpport>" + httpPort + "</accesshttpport>" + "<accessstreamport>" + streamPort + "</accessstreamport>" + "<check>" + check + "</check></xml>");
+      StringBuilder strBuilder = new StringBuilder("<xml><deviceid>" + deviceId + "</deviceid>" + "<accessuser>" + SecurityElement.Escape(username) + "</accessuser>" + "<accesspwd>" + SecurityElement.Escape(password) + "</accesspwd> " + "<accesshttpport>" + httpPort + "</accesshttpport>" + "<accessstreamport>" + streamPort + "</accessstreamport>" + "<check>" + check + "</check></xml>");
       int length = 0;
       int nRet = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_SETEXTERNALRIGHT, strBuilder, strBuilder.Length, null, ref length, null);
 
@@ -220,14 +221,13 @@ namespace SearchTool.db
       StringBuilder strbuilder1 = new StringBuilder(2048);
       string retString = string.Empty;
 
-      int length = 0;
+      int length = strbuilder1.Capacity;
 
-      // length goes in as 0 even though the buffer holds 2048.
       int IPretvalue = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_CHECKDLGRIGHT, strBuilder, strBuilder.Length, strbuilder1, ref length, null);
 
-      // The reply is parsed only when the return value is nonzero. A return of 0 yields an empty
+      // The reply is parsed only when the return value is 0; any other value yields an empty
       // string. LoadXml is outside any try block, so bad XML throws to the caller.
-      if (IPretvalue != 0)
+      if (IPretvalue == 0)
       {
         string xml = strbuilder1.ToString();
         XmlDocument doc = new XmlDocument();
@@ -335,7 +335,7 @@ namespace SearchTool.db
       // built in one piece: Mono garbles a builder of several chunks when it copies it back after
       // the first call.
       StringBuilder Builder = new StringBuilder("<?xml version=\"1.0\" encoding=\"GB2312\"?>"
-        + "<xml><IDlist>"+CID+"</IDlist><user>"+UserName+"</user><pwd>"+Password+"</pwd><httpPort>"+HttpPort+"</httpPort></xml>");
+        + "<xml><IDlist>"+CID+"</IDlist><user>"+SecurityElement.Escape(UserName)+"</user><pwd>"+SecurityElement.Escape(Password)+"</pwd><httpPort>"+HttpPort+"</httpPort></xml>");
       StringBuilder strBuilde = new StringBuilder(1024);
       byte[] utf8asciiint = new byte[1000000];
       fixed (byte* s = utf8asciiint)

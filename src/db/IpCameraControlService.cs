@@ -17,7 +17,7 @@ namespace SearchTool.db
         [DllImport("IPDeviceManage.dll", EntryPoint = "IPDeviceManage")]
         public static unsafe extern int IPDeviceManage1(int fid, StringBuilder strCmd, int iCmdLen, Byte* strRetBuff, ref int iRetBufLen, REQUST_CALLBACK rc);
         [DllImport("IPDeviceManage.dll", EntryPoint = "IPDeviceManage2")]
-        public static extern int IPDeviceManage2(int fid, StringBuilder strCmd, int iCmdLen, string strRet, ref int iRetBufLen, REQUST_CALLBACK rc);
+        public static extern int IPDeviceManage2(int fid, StringBuilder strCmd, int iCmdLen, StringBuilder strRet, ref int iRetBufLen, REQUST_CALLBACK rc);
         /// <summary>
         /// Uses the ANSI form LCMapStringA, so lengths are byte counts and both arrays carry
         /// single- or multi-byte text rather than UTF-16.

@@ -159,6 +159,11 @@ namespace SearchTool.ui
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                LoggerSetting.WriteLog("SetConfigWaitForm", "root", "backgroundWorker1_DoWork", e.Error.Message);
+                MessageBox.Show(CommonSet.GetLangageValue("AM_2066").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+            }
             this.Close();
         }
 

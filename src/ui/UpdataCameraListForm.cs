@@ -122,11 +122,11 @@ namespace SearchTool.ui
             dgvMain.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;//设置选择列的SortMode为自动排序
 
             IGetUserInfo c = new GetUserInfoService();
-            // Any exception, such as a CurrentFirmware shorter than three characters, ends the
-            // loop. Later rows then keep no login or MCU text.
-            try
+            // Any exception, such as a CurrentFirmware shorter than three characters, ends that
+            // row only. Later rows still get their login and MCU text.
+            for (int i = 0; i < dgvMain.Rows.Count; i++)
             {
-                for (int i = 0; i < dgvMain.Rows.Count; i++)
+                try
                 {
                     CameraForUpdataInfor cam = dgvMain.Rows[i].DataBoundItem as CameraForUpdataInfor;
 
@@ -159,7 +159,7 @@ namespace SearchTool.ui
                         // which is above 2.2.
                         String s = cam.CurrentFirmware.Substring(0, 3);
 
-                        if (Convert.ToSingle(s) > 2.2)
+                        if (Convert.ToDouble(s) > 2.2)
                         {
                             if (cam.ICamModel.ToString().Contains("CAM2311P") || cam.ICamModel.ToString().Contains("CAM4371")
                                || cam.ICamModel.ToString().Contains("CAM3371"))
@@ -201,9 +201,9 @@ namespace SearchTool.ui
                         dgvMain.Rows[i].Cells["ToFirmware"].Value = "Not find";
                     }
                 }
-            }
-            catch (Exception ex )
-            {
+                catch (Exception ex )
+                {
+                }
             }
 
             dgvMain.Refresh();
@@ -318,7 +318,8 @@ namespace SearchTool.ui
         {
             try
             {
-                 this.DialogResult = DialogResult.Cancel;
+                if (this.DialogResult != DialogResult.OK)
+                    this.DialogResult = DialogResult.Cancel;
            
                 
             }

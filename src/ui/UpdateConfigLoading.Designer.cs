@@ -140,6 +140,11 @@ namespace SearchTool.ui
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                LoggerSetting.WriteLog("UpdateConfigLoading", "root", "backgroundWorker1_DoWork", e.Error.Message);
+                MessageBox.Show(CommonSet.GetLangageValue("AM_2038").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+            }
             this.Close();
         }
 

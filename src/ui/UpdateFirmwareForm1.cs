@@ -61,9 +61,7 @@ namespace SearchTool.ui
                 return;
             }
             UpdataCameraListForm listForm = new UpdataCameraListForm(list, textBox1.Text, config);
-            listForm.ShowDialog(this);
-            // Its closing always reports Cancel; only OK leaves cameras chosen.
-            if (listForm.CameraIdList.Count == 0)
+            if (listForm.ShowDialog(this) != DialogResult.OK)
             {
                 progress.Close();
                 config.Releaseresources();

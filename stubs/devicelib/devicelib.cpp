@@ -460,12 +460,8 @@ int command(int fid, const Str& q, char* ret, int* retLen) {
     }
     case 19:  // device setting page
         return c ? reply(url(*c, "setting.html"), ret, retLen) : -1;
-    case 20:  // login dialog check: 0 when an access login is stored, else 1 with the camera's ip
-              // (written only when it fits the capacity passed, like every reply)
-        if (!c) return -1;
-        if (!(*c)["user"].empty()) return 0;
-        reply("<xml>" + el("ip", (*c)["ip"]) + "</xml>", ret, retLen);
-        return 1;
+    case 20:  // login dialog check: the stored access user, empty when there is none
+        return c ? reply("<xml>" + el("user", (*c)["user"]) + "</xml>", ret, retLen) : -1;
     case 21:  // model name
         return c ? reply("<xml>" + el("model", (*c)["model"]) + "</xml>", ret, retLen) : -1;
     case 22: {  // check a login on cameras: Ret 0 ok, 0x67 camera not found/offline, 1 wrong login

@@ -7,19 +7,11 @@ namespace SearchTool.Tests
 {
     public class InstallerTests
     {
-        private class RecordingInstaller : Installer1
+        private class UninstallingInstaller : Installer1
         {
-            public bool RolledBack;
-
             public void BeforeUninstall()
             {
                 OnBeforeUninstall(new Hashtable());
-            }
-
-            public override void Rollback(IDictionary savedState)
-            {
-                RolledBack = true;
-                base.Rollback(savedState);
             }
         }
 
@@ -42,16 +34,14 @@ namespace SearchTool.Tests
         }
 
         [Fact]
-        public void UninstallRollsBackWhileSearchToolRuns()
+        public void UninstallClosesARunningSearchTool()
         {
             string program = Path.Combine(Path.GetTempPath(), "SearchTool");
             File.Copy("/bin/sleep", program, true);
             using (Process running = Process.Start(program, "30"))
             {
-                var installer = new RecordingInstaller();
-                installer.BeforeUninstall();
-                running.Kill();
-                Assert.True(installer.RolledBack);
+                new UninstallingInstaller().BeforeUninstall();
+                Assert.True(running.WaitForExit(5000));
             }
         }
     }

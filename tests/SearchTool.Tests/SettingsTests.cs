@@ -76,11 +76,13 @@ namespace SearchTool.Tests
         }
 
         [Fact]
-        public void ModifyIpRefusesAnAddressAnotherCameraHolds()
+        public void ModifyIpRefusesAnAddressAnotherCameraHoldsAndReportsARunThatFails()
         {
             Start();
             Assert.Equal(new[] { "The IP address is in use" }, SetIp("1", "127.0.0.12"));
             Assert.Equal("127.0.0.11", new CameraInfoService().getDeviceNetInfo(1)[0].Ip);
+            // Two cameras left without an address give the results the same key.
+            Assert.Equal(new[] { Text("AM_2066") }, SetIp("1,2", "", ""));
         }
 
         static int SetLogin(string password, string confirm, List<string> texts)

@@ -24,9 +24,9 @@ namespace SearchTool.Tests
     {
         const string Camera = @"<camera mac=""0{0}"" ip=""127.0.0.1{0}"" name=""Cam{0}"" model=""M{1}"" firmware=""2.3.101"" mcu=""1.0""><account user=""admin"" pwd=""admin""/></camera>";
 
-        static void Start()
+        static void Start(string firstFirmware = "2.3.101")
         {
-            TestEnvironment.Start("<network>" + string.Format(Camera, 1, 1) + string.Format(Camera, 2, 1) + string.Format(Camera, 3, 2) + "</network>");
+            TestEnvironment.Start("<network>" + string.Format(Camera, 1, 1).Replace("2.3.101", firstFirmware) + string.Format(Camera, 2, 1) + string.Format(Camera, 3, 2) + "</network>");
             new CamerControlService().GetCamerTypeMessage();
             for (int id = 1; id <= 3; id++) new GetUserInfoService().SetUserPassword(id, "127.0.0.1" + id, "admin", "admin", 80, 554, "yes", false);
         }
@@ -65,9 +65,10 @@ namespace SearchTool.Tests
         public void BackupWritesTheCameraConfigurationIntoTheFolder()
         {
             Start();
-            string folder = Path.GetDirectoryName(Temp("x", "")) + Path.DirectorySeparatorChar;
+            string folder = Path.GetDirectoryName(Temp("camera2.cfg", new string('#', 5000))) + Path.DirectorySeparatorChar;
             Assert.Equal(0, new ConfigAndFirmwareService().downloadConfigFile(2, folder));
             Assert.Contains("<name>Cam2</name>", File.ReadAllText(folder + "camera2.cfg"));
+            Assert.DoesNotContain("#", File.ReadAllText(folder + "camera2.cfg"));
             Assert.NotEqual(0, new ConfigAndFirmwareService().downloadConfigFile(9, folder));
         }
 
@@ -89,6 +90,7 @@ namespace SearchTool.Tests
             Assert.Contains("Number 1: " + L("AM_2038"), failed);
             Assert.Contains("Number 2: " + L("AM_2038"), failed);
             Assert.Equal("Hall", Cam(1).Name);
+            Assert.Equal(new[] { L("AM_2038") }, TestEnvironment.Answering(() => new UpdateConfigLoading { CamerId = "9", Path = edited }.ShowDialog(), f => { }));
         }
 
         /// <summary>
@@ -120,21 +122,55 @@ namespace SearchTool.Tests
         [Fact]
         public void FirmwarePackageUpgradesTheLoggedInCamerasOfItsModel()
         {
-            Start();
-            InformationProcess process = UpgradeFirmware(Package("2.3.105"), f => { Run(f, "btnSelectAll_Click"); Run(f, "btnOk_Click"); });
+            // A version too short to compare leaves the camera listed, as are those after it.
+            Start("2");
+            // The upgrade thread may touch no window itself.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                InformationProcess process = UpgradeFirmware(Package("2.3.105"), f => { Run(f, "btnSelectAll_Click"); Run(f, "btnOk_Click"); });
+                Assert.Equal(new[] { 1, 2 }, process.ShowList.Select(c => c.ICamId));
+                Assert.All(process.ShowList, c => Assert.Equal("100%", c.Value));
+                Assert.Equal(new[] { "2.3.105", "2.3.105", "2.3.101" }, new[] { 1, 2, 3 }.Select(id => Cam(id).Firmware));
 
-            Assert.Equal(new[] { 1, 2 }, process.ShowList.Select(c => c.ICamId));
-            Assert.All(process.ShowList, c => Assert.Equal("100%", c.Value));
-            Assert.Equal(new[] { "2.3.105", "2.3.105", "2.3.101" }, new[] { 1, 2, 3 }.Select(id => Cam(id).Firmware));
+                // Camera 2 leaves the network before the next upgrade starts: it fails, and the
+                // buttons come back.
+                UpgradeFirmware(Package("2.3.106"), f => { Run(f, "btnSelectAll_Click"); Run(f, "btnOk_Click"); }, f =>
+                {
+                    File.WriteAllText(Path.Combine(TestEnvironment.Folder, "network.xml"), "<network>" + string.Format(Camera, 1, 1) + "</network>");
+                    new CamerControlService().GetCamerTypeMessage();
+                    Field<CheckBox>(f, "checkBox1").Checked = true;
+                    Run(f, "btnUpdate_Click");
+                    ThreadPool.QueueUserWorkItem(_ => { while (!Field<Button>(f, "btnUpdate").Enabled) Thread.Sleep(100); f.BeginInvoke((MethodInvoker)f.Close); });
+                });
+                Assert.Equal(new[] { "2.3.106", "2.3.105" }, new[] { 1, 2 }.Select(id => Cam(id).Firmware));
+            }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
         }
 
         [Fact]
-        public void CancelInTheCameraListStopsBeforeAnyCameraChanges()
+        public void CancelInTheCameraListOrClosingTheUpgradeStopsBeforeAnyCameraChanges()
         {
             Start();
             bool listed = false;
             Assert.Null(UpgradeFirmware(Package("2.3.105"), f => { listed = true; Run(f, "btnCancel_Click"); }));
             Assert.True(listed);
+            Assert.Equal("2.3.101", Cam(1).Firmware);
+            UpgradeFirmware(Package("2.3.105"), f => { Run(f, "btnSelectAll_Click"); Run(f, "btnOk_Click"); }, f =>
+            {
+                Field<CheckBox>(f, "checkBox1").Checked = true;
+                Run(f, "btnUpdate_Click");
+                f.Close();
+            });
+            // The cancelled upgrade still reports its end, after the window has gone.
+            Form message = null;
+            for (int i = 0; i < 300 && message == null; i++)
+            {
+                Thread.Sleep(100);
+                message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+            }
+            Assert.NotNull(message);
+            message.BeginInvoke((MethodInvoker)message.Close);
             Assert.Equal("2.3.101", Cam(1).Firmware);
         }
 

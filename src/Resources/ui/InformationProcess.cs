@@ -88,10 +88,16 @@ namespace SearchTool.Resources.ui
         }
 
         /// <summary>
-        /// Used by the XC error paths. It runs on the upload thread.
+        /// Used by the XC error paths. Called on the upload thread, it re-enters itself on the UI
+        /// thread through Invoke.
         /// </summary>
         private void allbutton()
         {
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                base.Invoke(new MethodInvoker(this.allbutton));
+                return;
+            }
             this.btnLogin.Enabled = true;
             this.btnUpdate.Enabled = true;
             this.btnCancel.Enabled = true;
@@ -271,17 +277,15 @@ namespace SearchTool.Resources.ui
             }
             else
             {
-                // Clearing select-all unticks every row. The ID lookup uses the cell value, which
-                // has just been set to false, so it tests the string "False" rather than a camera
-                // ID.
+                // Clearing select-all unticks every row and removes its camera ID.
                 for (i = 0; i < this.dgvMainInfo.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(this.dgvMainInfo.Rows[i].Cells[1].Value))
                     {
                         this.dgvMainInfo.Rows[i].Cells[1].Value = false;
-                        if (this.listsave_ID.Contains(this.dgvMainInfo.Rows[i].Cells[1].Value.ToString()))
+                        if (this.listsave_ID.Contains(this.dgvMainInfo.Rows[i].Cells["ID"].Value.ToString()))
                         {
-                            this.listsave_ID.Remove(this.dgvMainInfo.Rows[i].Cells[1].Value.ToString());
+                            this.listsave_ID.Remove(this.dgvMainInfo.Rows[i].Cells["ID"].Value.ToString());
                         }
                     }
                     if (!Convert.ToBoolean(this.dgvMainInfo.Rows[i].Cells[1].Value))
@@ -303,10 +307,9 @@ namespace SearchTool.Resources.ui
             Encoding currentEnc = Encoding.GetEncoding(0x3a8);
             byte[] sourceBytes = currentEnc.GetBytes(lines);
             byte[] targetBytes = new byte[sourceBytes.Length];
-            // A source length of -1 makes the input be treated as null-terminated. The target
-            // buffer is not pre-filled, so any unused bytes stay zero and decode as trailing null
-            // characters.
-            IpCameraControlService.LCMapString(0x804, 0x2000000, sourceBytes, -1, targetBytes, sourceBytes.Length);
+            // The source length is given in bytes. The target buffer is not pre-filled, so any
+            // unused bytes stay zero and decode as trailing null characters.
+            IpCameraControlService.LCMapString(0x804, 0x2000000, sourceBytes, sourceBytes.Length, targetBytes, sourceBytes.Length);
             return currentEnc.GetString(targetBytes);
         }
 
@@ -512,6 +515,10 @@ namespace SearchTool.Resources.ui
                                 CameraForUpdataInfor camerainfo = new CameraForUpdataInfor();
                                 camerainfo.ICamId = ifu4.ICamId;
                                 camerainfo.Status = CommonSet.GetLangageValue("AM_2183").ToString();
+                                camerainfo.User = ifu4.User;
+                                camerainfo.Password = ifu4.Password;
+                                camerainfo.HttpPort = ifu4.HttpPort;
+                                camerainfo.StreamPort = ifu4.StreamPort;
                                 this.btnUpdate.Enabled = true;
                                 this.EquesID(camerainfo);
                                 this.dgvMainInfo.Rows[e.RowIndex].Cells[1].ReadOnly = false;
@@ -1041,13 +1048,14 @@ namespace SearchTool.Resources.ui
 
         /// <summary>
         /// Can be called from the upload thread. When InvokeRequired is true it re-enters itself on
-        /// the UI thread through Invoke, which blocks the caller until the grid is updated. Only
+        /// the UI thread through Invoke, which blocks the caller until the grid is updated; once the
+        /// window is closed it updates the list in place. Only
         /// rows whose ICamId matches Updateinfo.ICamId change. For example, Value 45 is shown as
         /// "45%".
         /// </summary>
         public void SetProcess()
         {
-            if (this.InvokeRequired)
+            if (this.InvokeRequired && this.IsHandleCreated)
             {
                 MethodInvoker method = new MethodInvoker(this.SetProcess);
                 base.Invoke(method);
@@ -1067,6 +1075,22 @@ namespace SearchTool.Resources.ui
                     }
                 }
                 this.dgvMainInfo.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Runs a step of XC on the UI thread: from another thread through Invoke, like SetProcess;
+        /// once the window is closed it runs in place.
+        /// </summary>
+        private void RunOnForm(MethodInvoker step)
+        {
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                base.Invoke(step);
+            }
+            else
+            {
+                step();
             }
         }
 
@@ -1095,8 +1119,8 @@ namespace SearchTool.Resources.ui
         /// <summary>
         /// Runs on the thread started by btnUpdate_Click, so it blocks on UpLoadCameraInfo2 without
         /// freezing the UI. The return code picks the message: 0 means finished, and -6 to -10 are
-        /// mapped to error texts, with -7 and -8 sharing one. Other codes show no message and leave
-        /// the buttons disabled.
+        /// mapped to error texts, with -7 and -8 sharing one; the messages are shown through
+        /// RunOnForm. Other codes show no message and leave the buttons disabled.
         /// </summary>
         private void XC()
         {
@@ -1109,46 +1133,48 @@ namespace SearchTool.Resources.ui
             {
                 case 0:
                     this.IsBurningOver = true;
-                    MessageBox.Show(CommonSet.GetLangageValue("AM_2218").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+                    this.RunOnForm(delegate { MessageBox.Show(CommonSet.GetLangageValue("AM_2218").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString()); });
                     break;
 
                 case -6:
-                    MessageBox.Show(CommonSet.GetLangageValue("AM_2219").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+                    this.RunOnForm(delegate { MessageBox.Show(CommonSet.GetLangageValue("AM_2219").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString()); });
                     // The error paths re-enable all three buttons, but Ckb and checkBox1 stay
                     // hidden. They are shown again only after a successful run, further down.
                     this.allbutton();
                     return;
 
                 case -7:
-                    MessageBox.Show(CommonSet.GetLangageValue("AM_2220").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+                    this.RunOnForm(delegate { MessageBox.Show(CommonSet.GetLangageValue("AM_2220").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString()); });
                     this.allbutton();
                     return;
 
                 case -8:
-                    MessageBox.Show(CommonSet.GetLangageValue("AM_2220").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+                    this.RunOnForm(delegate { MessageBox.Show(CommonSet.GetLangageValue("AM_2220").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString()); });
                     this.allbutton();
                     return;
 
                 case -9:
-                    MessageBox.Show(CommonSet.GetLangageValue("AM_2221").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+                    this.RunOnForm(delegate { MessageBox.Show(CommonSet.GetLangageValue("AM_2221").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString()); });
                     this.allbutton();
                     return;
 
                 case -10:
-                    MessageBox.Show(CommonSet.GetLangageValue("AM_2222").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString());
+                    this.RunOnForm(delegate { MessageBox.Show(CommonSet.GetLangageValue("AM_2222").ToString(), CommonSet.GetLangageValue("MessageBoxTitle").ToString()); });
                     this.allbutton();
                     return;
             }
             // IsBurningOver is set only by the 0 case, so controls are restored here only after a
-            // successful upload. These control writes run on the worker thread, not through
-            // Invoke.
+            // successful upload, on the UI thread through RunOnForm.
             if (this.IsBurningOver)
             {
-                this.btnLogin.Enabled = true;
-                this.btnUpdate.Enabled = true;
-                this.btnCancel.Enabled = true;
-                this.Ckb.Visible = true;
-                this.checkBox1.Visible = true;
+                this.RunOnForm(delegate
+                {
+                    this.btnLogin.Enabled = true;
+                    this.btnUpdate.Enabled = true;
+                    this.btnCancel.Enabled = true;
+                    this.Ckb.Visible = true;
+                    this.checkBox1.Visible = true;
+                });
             }
         }
 
