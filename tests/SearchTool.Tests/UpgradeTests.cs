@@ -156,21 +156,21 @@ namespace SearchTool.Tests
             Assert.Null(UpgradeFirmware(Package("2.3.105"), f => { listed = true; Run(f, "btnCancel_Click"); }));
             Assert.True(listed);
             Assert.Equal("2.3.101", Cam(1).Firmware);
-            UpgradeFirmware(Package("2.3.105"), f => { Run(f, "btnSelectAll_Click"); Run(f, "btnOk_Click"); }, f =>
+            InformationProcess closed = UpgradeFirmware(Package("2.3.105"), f => { Run(f, "btnSelectAll_Click"); Run(f, "btnOk_Click"); }, f =>
             {
                 Field<CheckBox>(f, "checkBox1").Checked = true;
                 Run(f, "btnUpdate_Click");
                 f.Close();
             });
             // The cancelled upgrade still reports its end, after the window has gone.
-            Form message = null;
-            for (int i = 0; i < 300 && message == null; i++)
+            Assert.Equal(new[] { L("AM_2221") }, TestEnvironment.Answering(() =>
             {
-                Thread.Sleep(100);
-                message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-            }
-            Assert.NotNull(message);
-            message.BeginInvoke((MethodInvoker)message.Close);
+                for (int i = 0; i < 600 && !Field<Button>(closed, "btnUpdate").Enabled; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }));
             Assert.Equal("2.3.101", Cam(1).Firmware);
         }
 
