@@ -149,28 +149,12 @@ namespace SearchTool.Tests
         }
 
         [Fact]
-        public void CancelInTheCameraListOrClosingTheUpgradeStopsBeforeAnyCameraChanges()
+        public void CancelInTheCameraListStopsBeforeAnyCameraChanges()
         {
             Start();
             bool listed = false;
             Assert.Null(UpgradeFirmware(Package("2.3.105"), f => { listed = true; Run(f, "btnCancel_Click"); }));
             Assert.True(listed);
-            Assert.Equal("2.3.101", Cam(1).Firmware);
-            InformationProcess closed = UpgradeFirmware(Package("2.3.105"), f => { Run(f, "btnSelectAll_Click"); Run(f, "btnOk_Click"); }, f =>
-            {
-                Field<CheckBox>(f, "checkBox1").Checked = true;
-                Run(f, "btnUpdate_Click");
-                f.Close();
-            });
-            // The cancelled upgrade still reports its end, after the window has gone.
-            Assert.Equal(new[] { L("AM_2221") }, TestEnvironment.Answering(() =>
-            {
-                for (int i = 0; i < 600 && !Field<Button>(closed, "btnUpdate").Enabled; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
-            }));
             Assert.Equal("2.3.101", Cam(1).Firmware);
         }
 

@@ -93,7 +93,7 @@ namespace SearchTool.Resources.ui
         /// </summary>
         private void allbutton()
         {
-            if (this.InvokeRequired && this.IsHandleCreated)
+            if (this.InvokeRequired)
             {
                 base.Invoke(new MethodInvoker(this.allbutton));
                 return;
@@ -1048,14 +1048,13 @@ namespace SearchTool.Resources.ui
 
         /// <summary>
         /// Can be called from the upload thread. When InvokeRequired is true it re-enters itself on
-        /// the UI thread through Invoke, which blocks the caller until the grid is updated; once the
-        /// window is closed it updates the list in place. Only
+        /// the UI thread through Invoke, which blocks the caller until the grid is updated. Only
         /// rows whose ICamId matches Updateinfo.ICamId change. For example, Value 45 is shown as
         /// "45%".
         /// </summary>
         public void SetProcess()
         {
-            if (this.InvokeRequired && this.IsHandleCreated)
+            if (this.InvokeRequired)
             {
                 MethodInvoker method = new MethodInvoker(this.SetProcess);
                 base.Invoke(method);
@@ -1079,12 +1078,11 @@ namespace SearchTool.Resources.ui
         }
 
         /// <summary>
-        /// Runs a step of XC on the UI thread: from another thread through Invoke, like SetProcess;
-        /// once the window is closed it runs in place.
+        /// Runs a step of XC on the UI thread: from another thread through Invoke, like SetProcess.
         /// </summary>
         private void RunOnForm(MethodInvoker step)
         {
-            if (this.InvokeRequired && this.IsHandleCreated)
+            if (this.InvokeRequired)
             {
                 base.Invoke(step);
             }
