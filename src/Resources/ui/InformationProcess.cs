@@ -88,19 +88,17 @@ namespace SearchTool.Resources.ui
         }
 
         /// <summary>
-        /// Used by the XC error paths. Called on the upload thread, it re-enters itself on the UI
-        /// thread through Invoke.
+        /// Used by the XC error paths. Called on the upload thread, it changes the buttons through
+        /// RunOnForm.
         /// </summary>
         private void allbutton()
         {
-            if (this.InvokeRequired)
+            this.RunOnForm(delegate
             {
-                base.Invoke(new MethodInvoker(this.allbutton));
-                return;
-            }
-            this.btnLogin.Enabled = true;
-            this.btnUpdate.Enabled = true;
-            this.btnCancel.Enabled = true;
+                this.btnLogin.Enabled = true;
+                this.btnUpdate.Enabled = true;
+                this.btnCancel.Enabled = true;
+            });
         }
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
