@@ -307,7 +307,7 @@ namespace SearchTool.Resources.ui
             byte[] targetBytes = new byte[sourceBytes.Length];
             // The source length is given in bytes. The target buffer is not pre-filled, so any
             // unused bytes stay zero and decode as trailing null characters.
-            IpCameraControlService.LCMapString(0x804, 0x2000000, sourceBytes, sourceBytes.Length, targetBytes, sourceBytes.Length);
+            IpCameraControlService.LCMapString(0x804, LCMAP_SIMPLIFIED_CHINESE, sourceBytes, sourceBytes.Length, targetBytes, sourceBytes.Length);
             return currentEnc.GetString(targetBytes);
         }
 
@@ -496,7 +496,6 @@ namespace SearchTool.Resources.ui
             {
                 try
                 {
-                    int size = e.RowIndex;
                     CameraForUpdataInfor ifu4 = this.dgvMainInfo.Rows[e.RowIndex].DataBoundItem as CameraForUpdataInfor;
                     if ((ifu4.CurrentFirmware != "") && (ifu4.ToFirmware != ""))
                     {
@@ -915,83 +914,82 @@ namespace SearchTool.Resources.ui
                 {
                     foreach (CameraForUpdataInfor ifu in this.ShowList)
                     {
-                        CameraForUpdataInfor ifu2 = ifu;
                         foreach (CheckCameraLogged log in this._listCheckCamer)
                         {
-                            if (ifu2.ICamId == log.Cameraid)
+                            if (ifu.ICamId == log.Cameraid)
                             {
                                 switch (log.Ret)
                                 {
                                     case 0:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2183").ToString();
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2183").ToString();
                                         break;
 
-                                    case 0x65:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2150").ToString();
+                                    case 101:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2150").ToString();
                                         break;
 
-                                    case 0x66:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2151").ToString();
+                                    case 102:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2151").ToString();
                                         break;
 
-                                    case 0x67:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2152").ToString();
+                                    case 103:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2152").ToString();
                                         break;
 
-                                    case 0x68:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2153").ToString();
+                                    case 104:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2153").ToString();
                                         break;
 
-                                    case 0x69:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2154").ToString();
+                                    case 105:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2154").ToString();
                                         break;
 
-                                    case 0x6b:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2148").ToString();
+                                    case 107:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2148").ToString();
                                         break;
 
-                                    case 0x6c:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2156").ToString();
+                                    case 108:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2156").ToString();
                                         break;
 
-                                    case 0x6d:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2157").ToString();
+                                    case 109:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2157").ToString();
                                         break;
 
-                                    case 0x74:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2158").ToString();
+                                    case 116:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2158").ToString();
                                         break;
 
-                                    case 0x75:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2159").ToString();
+                                    case 117:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2159").ToString();
                                         break;
 
-                                    case 0x76:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2160").ToString();
+                                    case 118:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2160").ToString();
                                         break;
 
-                                    case 0x77:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2161").ToString();
+                                    case 119:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2161").ToString();
                                         break;
 
                                     case 120:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2162").ToString();
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2162").ToString();
                                         break;
 
-                                    case 0x79:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2163").ToString();
+                                    case 121:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2163").ToString();
                                         break;
 
-                                    case 0x7a:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2164").ToString();
+                                    case 122:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2164").ToString();
                                         break;
 
-                                    case 0x7c:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2165").ToString();
+                                    case 124:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2165").ToString();
                                         break;
 
-                                    case 0x7d:
-                                        ifu2.Status = CommonSet.GetLangageValue("AM_2166").ToString();
+                                    case 125:
+                                        ifu.Status = CommonSet.GetLangageValue("AM_2166").ToString();
                                         break;
                                 }
                                 // The status, credentials and ports returned by the login are
@@ -999,7 +997,7 @@ namespace SearchTool.Resources.ui
                                 // that EquesID can replace the status when Ret is 1.
                                 CameraForUpdataInfor ifu5 = new CameraForUpdataInfor();
                                 ifu5.ICamId = log.Cameraid;
-                                ifu5.Status = ifu2.Status;
+                                ifu5.Status = ifu.Status;
                                 ifu5.User = log.Username;
                                 ifu5.Password = log.Password;
                                 ifu5.HttpPort = log.Httpport;
@@ -1013,7 +1011,7 @@ namespace SearchTool.Resources.ui
                     {
                         // Every row whose status is not AM_2184 gets ticked, not just the ones
                         // that were logged in. btnUpdate.Enabled ends up reflecting only the last
-                        // row, and line 912 then enables it anyway.
+                        // row, and the line after the loop then enables it anyway.
                         for (int i = 0; i < this.dgvMainInfo.Rows.Count; i++)
                         {
                             CameraForUpdataInfor ifu3 = this.dgvMainInfo.Rows[i].DataBoundItem as CameraForUpdataInfor;
