@@ -38,11 +38,11 @@ namespace SearchTool.db
 			Hashtable hash = new Hashtable();
 			List<CameraMess> dCameraList = new List<CameraMess>();
 			List<GroupMess> dGroupList = new List<GroupMess>();
-			string xmlTally = string.Empty;
+			string xml = string.Empty;
 			try
 			{
 				XmlDocument xmlDoc = new XmlDocument();
-				xmlDoc.LoadXml(xmlTally.Trim());
+				xmlDoc.LoadXml(xml.Trim());
 				XmlNode root = xmlDoc.SelectSingleNode("xml");
 				//遍历root结点的所有子节点
 				if (root != null)
@@ -113,12 +113,12 @@ namespace SearchTool.db
 
 		public IList<CameraMess> getAllCameraInfoList()
 		{
-			List<CameraMess> tally = new List<CameraMess>();
-			string xmlTally = string.Empty;
+			List<CameraMess> list = new List<CameraMess>();
+			string xml = string.Empty;
 			try
 			{
 				XmlDocument xmlDoc = new XmlDocument();
-				xmlDoc.LoadXml(xmlTally.Trim());
+				xmlDoc.LoadXml(xml.Trim());
 				XmlNode root = xmlDoc.SelectSingleNode("xml");
 				if (root != null)
 				{
@@ -137,7 +137,7 @@ namespace SearchTool.db
 						mess.HostName = node["hostname"].InnerText.ToString();
 						mess.Firmware = node["firmware"].InnerText.ToString();
 						mess.Version = node["version"].InnerText.ToString();
-						tally.Add(mess);
+						list.Add(mess);
 					}
 				}
 			}
@@ -145,7 +145,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "getAllCameraInfoList", ex.Message);
 			}
-			return tally;
+			return list;
 		}
 
 		/// <summary>
@@ -154,14 +154,14 @@ namespace SearchTool.db
 		/// </summary>
 		public IList<CameraMess> getAllCameraInfoBySubGroupName()
 		{
-			List<CameraMess> tally = new List<CameraMess>();
-			string xmlTally = string.Empty;
+			List<CameraMess> list = new List<CameraMess>();
+			string xml = string.Empty;
 			List<GroupMess> GroupList = new List<GroupMess>(); //组列表
 			List<GroupMess> subGroupList = new List<GroupMess>(); //子组列表
 			try
 			{
 				XmlDocument xmlDoc = new XmlDocument();
-				xmlDoc.LoadXml(xmlTally.Trim());
+				xmlDoc.LoadXml(xml.Trim());
 				XmlNode root = xmlDoc.SelectSingleNode("xml");
 				//遍历root结点的所有子节点
 				if (root != null)
@@ -195,7 +195,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "getAllCameraInfoBySubGroupName", ex.Message);
 			}
-			return tally;
+			return list;
 		}
 
 
@@ -206,18 +206,18 @@ namespace SearchTool.db
 		/// <returns></returns>
 		public IList<CameraListMess> getCameraInfoByGroupId(int groupId)
 		{
-			List<CameraListMess> tally = new List<CameraListMess>();
+			List<CameraListMess> list = new List<CameraListMess>();
 
 			string deviceid = groupId.ToString();
-			StringBuilder xmlTally = null;
+			StringBuilder xmlMsg = null;
 			// Id 2 is sent as a <device> request; every other id is sent as a <group> request.
 			if (groupId == 2)
 			{
-				xmlTally = new StringBuilder("<xml><device>" + deviceid + "</device></xml>");
+				xmlMsg = new StringBuilder("<xml><device>" + deviceid + "</device></xml>");
 			}
 			else
 			{
-				xmlTally = new StringBuilder("<xml><group>" + deviceid + "</group></xml>");
+				xmlMsg = new StringBuilder("<xml><group>" + deviceid + "</group></xml>");
 			}
 
 			// Two-call pattern: the first call gets a 1-byte buffer so the library can report the
@@ -230,26 +230,26 @@ namespace SearchTool.db
 				fixed (Byte* p = pointer)
 				{
 					int numberOut = 0;
-					int len = IpCameraControlService.IPDeviceManage1(4, xmlTally, xmlTally.Length, p, ref numberOut, null);
+					int ret = IpCameraControlService.IPDeviceManage1(4, xmlMsg, xmlMsg.Length, p, ref numberOut, null);
 					// If the first call already returns 0, nothing is read and the returned list
 					// stays empty.
-					if (len != 0)
+					if (ret != 0)
 					{
 						pointer = new Byte[numberOut];
 						// The new array must be pinned again; the pointer from the first fixed
 						// block refers to the discarded 1-byte array.
 						fixed (Byte* p1 = pointer)
 						{
-							len = IpCameraControlService.IPDeviceManage1(4, xmlTally, xmlTally.Length, p1, ref numberOut, null);
-							if (0 == len)
+							ret = IpCameraControlService.IPDeviceManage1(4, xmlMsg, xmlMsg.Length, p1, ref numberOut, null);
+							if (0 == ret)
 							{
 								// numberOut, as updated by the second call, bounds how many bytes
 								// are decoded.
-								string strNum = PointToString(p1, numberOut);
+								string strXml = PointToString(p1, numberOut);
 								try
 								{
 									XmlDocument xmlDoc = new XmlDocument();
-									xmlDoc.LoadXml(strNum.Trim());
+									xmlDoc.LoadXml(strXml.Trim());
 									XmlNode root = xmlDoc.SelectSingleNode("xml");
 									//遍历root结点的所有子节点
 									if (root != null)
@@ -343,7 +343,7 @@ namespace SearchTool.db
 													mess.Streamport = int.Parse(attributes[j].InnerText.Trim());
 												}
 											}
-											tally.Add(mess);
+											list.Add(mess);
 										}
 									}
 								}
@@ -360,7 +360,7 @@ namespace SearchTool.db
 					}
 				}
 			}
-			return tally;
+			return list;
 		}
 
 		/// <summary>
@@ -373,8 +373,8 @@ namespace SearchTool.db
 			int limit = 0;
 			// Write-only commands pass a null output buffer with limit 0; only the return code
 			// matters.
-			int len = IpCameraControlService.IPDeviceManage(5, xmlMsg, xmlMsg.Length, null, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(5, xmlMsg, xmlMsg.Length, null, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "addCamera", "add camera succesful");
 			}
@@ -382,7 +382,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "addCamera", "fail to add camera");
 			}
-			return len;
+			return ret;
 		}
 
 
@@ -403,15 +403,15 @@ namespace SearchTool.db
 			int limit = sb.Capacity;
 			// Command 10 accepts one device id, and the reply may hold one node per device, each
 			// parsed into its own entry.
-			int len = IpCameraControlService.IPDeviceManage(10, xmlMsg, xmlMsg.Length, sb, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(10, xmlMsg, xmlMsg.Length, sb, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "getDeviceNetInfo", "get device net info succesful");
-				string tallied = sb.ToString();
+				string xml = sb.ToString();
 				try
 				{
 					XmlDocument xmlDoc = new XmlDocument();
-					xmlDoc.LoadXml(tallied.Trim());
+					xmlDoc.LoadXml(xml.Trim());
 					XmlNode root = xmlDoc.SelectSingleNode("xml");
 					//遍历root结点的所有子节点
 					if (root != null)
@@ -498,8 +498,8 @@ namespace SearchTool.db
 			}
 
 			int limit = 0;
-			int len = IpCameraControlService.IPDeviceManage(7, xmlMsg, xmlMsg.Length, null, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(7, xmlMsg, xmlMsg.Length, null, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "delCamera", "delete camera succesful");
 			}
@@ -507,7 +507,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "delCamera", "fail to delete camera");
 			}
-			return len;
+			return ret;
 		}
 
 		/// <summary>
@@ -521,8 +521,8 @@ namespace SearchTool.db
 			int limit = 0;
 			// Commands 11 here and below share the same code but differ in request shape: this one
 			// has no wrapper element and no gateway or dns2.
-			int len = IpCameraControlService.IPDeviceManage(11, xmlMsg, xmlMsg.Length, null, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(11, xmlMsg, xmlMsg.Length, null, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "setDeviceNetInfoBySingleCam", "delete camera succesful");
 			}
@@ -530,7 +530,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "setDeviceNetInfoBySingleCam", "fail to delete camera");
 			}
-			return len;
+			return ret;
 		}
 
 		/// <summary>
@@ -542,8 +542,8 @@ namespace SearchTool.db
 			StringBuilder xmlMsg = new StringBuilder("<xml><cameraipset><cameraid>" + cameraid.ToString() + "</cameraid><dhcp>" + dhcp + "</dhcp><ip>" + ip + "</ip><netmask>" + netmask + "</netmask><gateway>" + gateway + "</gateway><dns>" + dns + "</dns><dns2>" + dns2 + "</dns2></cameraipset></xml>");
 
 			int limit = 0;
-			int len = IpCameraControlService.IPDeviceManage(11, xmlMsg, xmlMsg.Length, null, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(11, xmlMsg, xmlMsg.Length, null, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "setDeviceNetInfoByGroup", "set DeviceNetInfo ByGroup succesful");
 			}
@@ -551,7 +551,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("GroupInfoService", "root", "setDeviceNetInfoByGroup", "fail to set DeviceNetInfo ByGroup");
 			}
-			return len;
+			return ret;
 		}
 
 		/// <summary>
@@ -570,8 +570,8 @@ namespace SearchTool.db
 			StringBuilder xmlMsg = new StringBuilder("<xml><devicechgroup><deviceid>" + deviceId + "</deviceid><groupold>" + oldGroup + "</groupold><groupnew>" + newGroup + "</groupnew></devicechgroup></xml>");
 
 			int limit = 0;
-			int len = IpCameraControlService.IPDeviceManage(9, xmlMsg, xmlMsg.Length, null, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(9, xmlMsg, xmlMsg.Length, null, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "copyDeviceToOtherGroup", "copy device to other group succesful");
 			}
@@ -579,7 +579,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "copyDeviceToOtherGroup", "fail to copy device to other group");
 			}
-			return len;
+			return ret;
 		}
 
 		public int copyDeviceToOtherGroup(string deviceId, int newGroupId, GroupSelect2 gs)
@@ -597,8 +597,8 @@ namespace SearchTool.db
 			{
 				list_Cid.Add(deviceId);
 			}
-			int len = IpCameraControlService.IPDeviceManage(9, xmlMsg, xmlMsg.Length, null, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(9, xmlMsg, xmlMsg.Length, null, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "copyDeviceToOtherGroup", "copy device to other group succesful");
 			}
@@ -606,7 +606,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "copyDeviceToOtherGroup", "fail to copy device to other group");
 			}
-			return len;
+			return ret;
 		}
 
 
@@ -618,15 +618,15 @@ namespace SearchTool.db
 		public IList<CameraMess> getSelectedDeviceMsg(int deviceId, string usertype)
 		{
 			string deviceid = deviceId.ToString();
-			List<CameraMess> tally = new List<CameraMess>();
-			StringBuilder xmlTally = null;
+			List<CameraMess> list = new List<CameraMess>();
+			StringBuilder xmlMsg = null;
 			if (usertype.Equals("yes"))
 			{
-				xmlTally = new StringBuilder("<xml><deviceid>" + deviceid + "</deviceid><getuser>yes</getuser></xml>");
+				xmlMsg = new StringBuilder("<xml><deviceid>" + deviceid + "</deviceid><getuser>yes</getuser></xml>");
 			}
 			else
 			{
-				xmlTally = new StringBuilder("<xml><deviceid>" + deviceid + "</deviceid></xml>");
+				xmlMsg = new StringBuilder("<xml><deviceid>" + deviceid + "</deviceid></xml>");
 			}
 			// Fixed 2048-byte reply buffer. count goes in as the capacity and is read back after
 			// the call as the byte length to decode.
@@ -636,16 +636,16 @@ namespace SearchTool.db
 			{
 				fixed (Byte* p = pointer)
 				{
-					int len = IpCameraControlService.IPDeviceManage1(6, xmlTally, xmlTally.Length, p, ref count, null);
-					if (0 == len)
+					int ret = IpCameraControlService.IPDeviceManage1(6, xmlMsg, xmlMsg.Length, p, ref count, null);
+					if (0 == ret)
 					{
 						LoggerSetting.WriteLog("CameraInfoService", "root", "getSelectedDeviceMsg", "get one device succesful");
 						try
 						{
-							string strNum = PointToString(p, count);
+							string strXml = PointToString(p, count);
 
 							XmlDocument xmlDoc = new XmlDocument();
-							xmlDoc.LoadXml(strNum.Trim());
+							xmlDoc.LoadXml(strXml.Trim());
 							XmlNode root = xmlDoc.SelectSingleNode("xml");
 							//遍历root结点的所有子节点
 							if (root != null)
@@ -752,7 +752,7 @@ namespace SearchTool.db
 
 									}
 								}
-								tally.Add(mess);
+								list.Add(mess);
 							}
 						}
 						catch (Exception ex)
@@ -767,7 +767,7 @@ namespace SearchTool.db
 
 				}
 			}
-			return tally;
+			return list;
 		}
 
 		/// <summary>
@@ -780,8 +780,8 @@ namespace SearchTool.db
 			// 24.
 			StringBuilder xmlMsg = new StringBuilder("<xml><changenewstatus><clear>" + clearId.ToString() + "</clear><deviceid>" + deviceId + "</deviceid></changenewstatus></xml>");
 			int limit = 0;
-			int len = IpCameraControlService.IPDeviceManage(24, xmlMsg, xmlMsg.Length, null, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(24, xmlMsg, xmlMsg.Length, null, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "setDeviceStatus", "set device status succesful");
 			}
@@ -789,7 +789,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "setDeviceStatus", "fail to set device status");
 			}
-			return len;
+			return ret;
 		}
 		/// <summary>
 		/// 设备重启
@@ -801,8 +801,8 @@ namespace SearchTool.db
 			StringBuilder xmlMsg = new StringBuilder("<xml><deviceid>" + deviceId.ToString() + "</deviceid></xml>");
 			int limit = 0;
 			// Command 25 restarts the device; a 0 return means the request was accepted.
-			int len = IpCameraControlService.IPDeviceManage(25, xmlMsg, xmlMsg.Length, null, ref limit, null);
-			if (0 == len)
+			int ret = IpCameraControlService.IPDeviceManage(25, xmlMsg, xmlMsg.Length, null, ref limit, null);
+			if (0 == ret)
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "setDeviceReboot", "Reboot device successfully");
 			}
@@ -810,7 +810,7 @@ namespace SearchTool.db
 			{
 				LoggerSetting.WriteLog("CameraInfoService", "root", "setDeviceReboot", "Fail to reboot device");
 			}
-			return len;
+			return ret;
 		}
 		/// <summary>
 		/// byte*转换成字符串
@@ -856,18 +856,18 @@ namespace SearchTool.db
         /// <returns></returns>
         public FocusInfo IsFocus(int cameraId)
         {
-            FocusInfo focu = null;
+            FocusInfo focusInfo = null;
             StringBuilder sb = new StringBuilder(1024);
             StringBuilder xmlMsg = new StringBuilder("<xml><deviceid>" + cameraId + "</deviceid></xml>");
             // The reply must fit in the 1024-character buffer.
             int limit = sb.Capacity;
-            int len = IpCameraControlService.IPDeviceManage(28, xmlMsg, xmlMsg.Length, sb, ref limit, null);
+            int ret = IpCameraControlService.IPDeviceManage(28, xmlMsg, xmlMsg.Length, sb, ref limit, null);
             
-            if (0 == len)
+            if (0 == ret)
             {
-                string tallied = sb.ToString();
+                string xml = sb.ToString();
                 XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.LoadXml(tallied.Trim());
+                xmlDoc.LoadXml(xml.Trim());
                 XmlNode root = xmlDoc.SelectSingleNode("xml");
                 if (root != null)
                 {
@@ -876,23 +876,23 @@ namespace SearchTool.db
                     for (int i = 0; i < nodelist.Count; i++)
                     {
                         string focus = nodelist[i].InnerText;
-                        focu = new FocusInfo();
+                        focusInfo = new FocusInfo();
                         // The comparison is case-sensitive: only the exact text "YES" counts, and
                         // anything else becomes "NO".
                         if (focus.Equals("YES"))
                         {
-                            focu.Focos = "YES";
+                            focusInfo.Focos = "YES";
                         }
                         else
                         {
-                            focu.Focos = "NO";
+                            focusInfo.Focos = "NO";
                         }
 
                     }
 
                 }
             }
-            return focu;
+            return focusInfo;
         }
 	}
 }
