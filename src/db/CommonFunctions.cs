@@ -89,11 +89,11 @@ namespace SearchTool.db
       string path = String.Empty;
       // Request body, e.g. cameraId 5 gives "<xml><deviceid>5</deviceid></xml>".
       StringBuilder strBuilder = new StringBuilder("<xml><deviceid>" + strCID + "</deviceid></xml>");
-      StringBuilder strBuilder1 = new StringBuilder(2048);
+      StringBuilder strRet = new StringBuilder(2048);
       // length goes in as the reply buffer's capacity of 2048 and is passed by ref, so the native
       // side can update it.
-      int length = strBuilder1.Capacity;
-      int nRet = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_WEBVIEW, strBuilder, strBuilder.Length, strBuilder1, ref length, null);
+      int length = strRet.Capacity;
+      int nRet = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_WEBVIEW, strBuilder, strBuilder.Length, strRet, ref length, null);
       // Only a return of 0 counts as success; any other value leaves path empty.
       if (0 == nRet)
       {
@@ -102,7 +102,7 @@ namespace SearchTool.db
         try
         {
           XmlDocument doc = new XmlDocument();
-          string strXml = strBuilder1.ToString();
+          string strXml = strRet.ToString();
           doc.LoadXml(strXml.Trim());
 
           XmlNode nodes = doc.SelectSingleNode("xml");

@@ -20,7 +20,7 @@ namespace SearchTool.db
 
     public IList<UserMember> GetUserInfoFromList()
     {
-      List<UserMember> userLIst = new List<UserMember>();
+      List<UserMember> userList = new List<UserMember>();
 
       // Unlike getAllNetInfoList there is no try block here, so a parse or int.Parse failure
       // reaches the caller.
@@ -46,11 +46,11 @@ namespace SearchTool.db
           memberInfor.Address = node["address"].InnerText.ToString();
           memberInfor.Telephone = node["telephone"].InnerText.ToString();
 
-          userLIst.Add(memberInfor);
+          userList.Add(memberInfor);
         }
       }
 
-      return userLIst;
+      return userList;
     }
 
 
@@ -73,13 +73,13 @@ namespace SearchTool.db
           uint uint32DeviceIp = (uint)ipAddress;
           // ASCII turns any non-ASCII character into '?', so such names and passwords reach
           // connectstream changed.
-          byte[] utf8Username = System.Text.Encoding.ASCII.GetBytes(username + "\0");
-          byte[] utf8Password = System.Text.Encoding.ASCII.GetBytes(password + "\0");
+          byte[] usernameBytes = System.Text.Encoding.ASCII.GetBytes(username + "\0");
+          byte[] passwordBytes = System.Text.Encoding.ASCII.GetBytes(password + "\0");
           // Both arrays stay pinned only inside these fixed blocks, for the length of the native
           // call.
-          fixed (byte* usernameP = utf8Username)
+          fixed (byte* usernameP = usernameBytes)
           {
-            fixed (byte* passwordP = utf8Password)
+            fixed (byte* passwordP = passwordBytes)
             {
               SearchTool.log.LoggerSetting.WriteLog("@@@@@@@@@@@@", "@@@@@@@@@@@@@","@@@@@@@@@@","@@@@@@@@@@@@@");
               // When checkConnectstream is false, nRet keeps the 0 from IPDeviceManage and the
@@ -118,11 +118,11 @@ namespace SearchTool.db
       string strCID = deviceId.ToString();
       string path = String.Empty;
       StringBuilder strBuilder = new StringBuilder("<xml><deviceid>" + strCID + "</deviceid></xml>");
-      StringBuilder strBuilder1 = new StringBuilder(2048);
-      int length = strBuilder1.Capacity;
+      StringBuilder strRet = new StringBuilder(2048);
+      int length = strRet.Capacity;
       // Same request and reply pattern as openCameraByBrowser, with COMMAND_GETEXTERNALRIGHT. An
       // empty string means failure.
-      int nRet = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_GETEXTERNALRIGHT, strBuilder, strBuilder.Length, strBuilder1, ref length, null);
+      int nRet = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_GETEXTERNALRIGHT, strBuilder, strBuilder.Length, strRet, ref length, null);
       if (0 == nRet)
       {
         SearchTool.log.LoggerSetting.WriteLog("GetUserInfoService", "root", "getUserConfigWeb", "get Camera userWeb successfully");
@@ -130,7 +130,7 @@ namespace SearchTool.db
         try
         {
           XmlDocument doc = new XmlDocument();
-          string strXml = strBuilder1.ToString();
+          string strXml = strRet.ToString();
           doc.LoadXml(strXml.Trim());
 
           XmlNode nodes = doc.SelectSingleNode("xml");
@@ -176,11 +176,11 @@ namespace SearchTool.db
             IPAddress ipaddress = IPAddress.Parse(deviceIp);
             long ipAddress = ipaddress.Address;
             uint uint32DeviceIp = (uint)ipAddress;
-            byte[] utf8Username = System.Text.Encoding.ASCII.GetBytes(username + "\0");
-            byte[] utf8Password = System.Text.Encoding.ASCII.GetBytes(password + "\0");
-            fixed (byte* usernameP = utf8Username)
+            byte[] usernameBytes = System.Text.Encoding.ASCII.GetBytes(username + "\0");
+            byte[] passwordBytes = System.Text.Encoding.ASCII.GetBytes(password + "\0");
+            fixed (byte* usernameP = usernameBytes)
             {
-              fixed (byte* passwordP = utf8Password)
+              fixed (byte* passwordP = passwordBytes)
               {
                 SearchTool.log.LoggerSetting.WriteLog("@@@@@@@@@@@@", "@@@@@@@@@@@@@", "@@@@@@@@@@", "@@@@@@@@@@@@@");
                 nRet = IpCameraControlService.connectstream(uint32DeviceIp, streamPort, httpPort, usernameP, passwordP);
@@ -218,18 +218,18 @@ namespace SearchTool.db
     {
       string strCID = CID.ToString();
       StringBuilder strBuilder = new StringBuilder("<xml><deviceid>" + strCID + "</deviceid></xml>");
-      StringBuilder strbuilder1 = new StringBuilder(2048);
+      StringBuilder strRet = new StringBuilder(2048);
       string retString = string.Empty;
 
-      int length = strbuilder1.Capacity;
+      int length = strRet.Capacity;
 
-      int IPretvalue = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_CHECKDLGRIGHT, strBuilder, strBuilder.Length, strbuilder1, ref length, null);
+      int IPretvalue = IpCameraControlService.IPDeviceManage((int)IpCameraControlService.EUIManageCommand.COMMAND_CHECKDLGRIGHT, strBuilder, strBuilder.Length, strRet, ref length, null);
 
       // The reply is parsed only when the return value is 0; any other value yields an empty
       // string. LoadXml is outside any try block, so bad XML throws to the caller.
       if (IPretvalue == 0)
       {
-        string xml = strbuilder1.ToString();
+        string xml = strRet.ToString();
         XmlDocument doc = new XmlDocument();
         doc.LoadXml(xml);
         if (doc != null)
@@ -257,12 +257,11 @@ namespace SearchTool.db
 
           
           StringBuilder strBuilder = new StringBuilder("<xml><deviceid>" + CID + "</deviceid></xml>");
-          StringBuilder strbuilder1 = new StringBuilder(2048);
           // length starts at 0 and is then used as the reply's byte count in PointToString.
           int length = 0;
 
-          byte[] utf8asciiint = new byte[2048];
-          fixed (byte* s = utf8asciiint)
+          byte[] buffer = new byte[2048];
+          fixed (byte* s = buffer)
           {
             int IPretvalue = IpCameraControlService.IPDeviceManage1((int)IpCameraControlService.EUIManageCommand.COMMAND_GETTYPENAME, strBuilder, strBuilder.Length, s, ref length, null);
             if (IPretvalue == 0)
@@ -296,15 +295,15 @@ namespace SearchTool.db
     private unsafe string PointToString(byte* pointer, int length)
     {
       string strResult = string.Empty;
-      byte[] statistics = new byte[length];
+      byte[] bytes = new byte[length];
       bool flag = false;
       for (int i = 0; i < length; i++)
       {
         byte tmp = pointer[i];
-        statistics[i] = tmp;
+        bytes[i] = tmp;
         if (flag)
         {
-          statistics[i] = 0;
+          bytes[i] = 0;
         }
         else
         {
@@ -312,7 +311,7 @@ namespace SearchTool.db
             flag = true;
         }
       }
-      strResult = ArrayToString(statistics);
+      strResult = ArrayToString(bytes);
       return strResult;
     }
     private string ArrayToString(byte[] bytes)
@@ -329,25 +328,24 @@ namespace SearchTool.db
       // returned Length sizes a second buffer, and only the second reply is parsed.
       int Length = 1000000;
 
-      // Holds the native return code, not a length. 0 means success.
-      int length1 = -1;
+      // 0 means success.
+      int ret = -1;
       // The declaration names GB2312, which matches the decoding in ArrayToString. The request is
       // built in one piece: Mono garbles a builder of several chunks when it copies it back after
       // the first call.
-      StringBuilder Builder = new StringBuilder("<?xml version=\"1.0\" encoding=\"GB2312\"?>"
+      StringBuilder strBuilder = new StringBuilder("<?xml version=\"1.0\" encoding=\"GB2312\"?>"
         + "<xml><IDlist>"+CID+"</IDlist><user>"+SecurityElement.Escape(UserName)+"</user><pwd>"+SecurityElement.Escape(Password)+"</pwd><httpPort>"+HttpPort+"</httpPort></xml>");
-      StringBuilder strBuilde = new StringBuilder(1024);
-      byte[] utf8asciiint = new byte[1000000];
-      fixed (byte* s = utf8asciiint)
+      byte[] buffer = new byte[1000000];
+      fixed (byte* s = buffer)
       {
-        length1 = IpCameraControlService.IPDeviceManage1((int)IpCameraControlService.EUIManageCommand.COMMAND_CHECKSTATUSALL, Builder, Builder.Length, s, ref Length, null);
-        if (length1 == 0)
+        ret = IpCameraControlService.IPDeviceManage1((int)IpCameraControlService.EUIManageCommand.COMMAND_CHECKSTATUSALL, strBuilder, strBuilder.Length, s, ref Length, null);
+        if (ret == 0)
         {
-          utf8asciiint = new byte[Length];
-          fixed (byte* p = utf8asciiint)
+          buffer = new byte[Length];
+          fixed (byte* p = buffer)
           {
-            length1 = IpCameraControlService.IPDeviceManage1((int)IpCameraControlService.EUIManageCommand.COMMAND_CHECKSTATUSALL, Builder, Builder.Length, p, ref Length, null);
-            if (length1 == 0)
+            ret = IpCameraControlService.IPDeviceManage1((int)IpCameraControlService.EUIManageCommand.COMMAND_CHECKSTATUSALL, strBuilder, strBuilder.Length, p, ref Length, null);
+            if (ret == 0)
             {
               string xml = PointToString(p, Length);
               XmlDataDocument doc = new XmlDataDocument();
@@ -356,41 +354,41 @@ namespace SearchTool.db
               XmlNode nodes = doc.SelectSingleNode("xml/Checklist");
               if (nodes.HasChildNodes)
               {
-                XmlNodeList node = nodes.ChildNodes;
-                for (int i = 0; i < node.Count; i++)
+                XmlNodeList nodeList = nodes.ChildNodes;
+                for (int i = 0; i < nodeList.Count; i++)
                 {
-                  CheckCameraLogged wc = new CheckCameraLogged();
-                  XmlNodeList node1 = node[i].ChildNodes;
-                  for (int j = 0; j < node1.Count; j++)
+                  CheckCameraLogged checkCamera = new CheckCameraLogged();
+                  XmlNodeList childNodes = nodeList[i].ChildNodes;
+                  for (int j = 0; j < childNodes.Count; j++)
                   {
                     // Tag names are matched exactly, e.g. "HttPort". Unknown tags are skipped, and
                     // missing ones leave the field at its default.
-                    if (node1[j].Name.Trim().Equals("CameraId"))
+                    if (childNodes[j].Name.Trim().Equals("CameraId"))
                     {
-                      wc.Cameraid = Convert.ToInt32(node1[j].InnerText.Trim());
+                      checkCamera.Cameraid = Convert.ToInt32(childNodes[j].InnerText.Trim());
                     }
-                    else if (node1[j].Name.Trim().Equals("Ret"))
+                    else if (childNodes[j].Name.Trim().Equals("Ret"))
                     {
-                      wc.Ret = Convert.ToInt32(node1[j].InnerText.Trim());
+                      checkCamera.Ret = Convert.ToInt32(childNodes[j].InnerText.Trim());
                     }
-                    else if (node1[j].Name.Trim().Equals("user"))
+                    else if (childNodes[j].Name.Trim().Equals("user"))
                     {
-                      wc.Username = node1[j].InnerText.Trim();
+                      checkCamera.Username = childNodes[j].InnerText.Trim();
                     }
-                    else if (node1[j].Name.Trim().Equals("password"))
+                    else if (childNodes[j].Name.Trim().Equals("password"))
                     {
-                      wc.Password = node1[j].InnerText.Trim();
+                      checkCamera.Password = childNodes[j].InnerText.Trim();
                     }
-                    else if (node1[j].Name.Trim().Equals("HttPort"))
+                    else if (childNodes[j].Name.Trim().Equals("HttPort"))
                     {
-                      wc.Httpport= int.Parse(node1[j].InnerText);
+                      checkCamera.Httpport= int.Parse(childNodes[j].InnerText);
                     }
-                    else if (node1[j].Name.Trim().Equals("StreamPort"))
+                    else if (childNodes[j].Name.Trim().Equals("StreamPort"))
                     {
-                      wc.Streamport = int.Parse(node1[j].InnerText);
+                      checkCamera.Streamport = int.Parse(childNodes[j].InnerText);
                     }
                   }
-                  checkList.Add(wc);
+                  checkList.Add(checkCamera);
                 }
               }
             }
