@@ -171,8 +171,8 @@ namespace SearchTool.db
                                     String nodeType = node.Attributes["type"].Value.ToString();
                                     if (nodeType.Equals("group"))
                                     {
-                                        XmlNodeList clildNode = node.ChildNodes;
-                                        groupMess.GroupName = clildNode[0].InnerText.ToString();
+                                        XmlNodeList childNodes = node.ChildNodes;
+                                        groupMess.GroupName = childNodes[0].InnerText.ToString();
                                         groupInfoList.Add(groupMess);
                                     }
                                 }
@@ -210,8 +210,8 @@ namespace SearchTool.db
                                             String nodeType = node.Attributes["type"].Value.ToString();
                                             if (nodeType.Equals("group"))
                                             {
-                                                XmlNodeList clildNode = node.ChildNodes;
-                                                groupMess.GroupName = clildNode[0].InnerText.ToString();
+                                                XmlNodeList childNodes = node.ChildNodes;
+                                                groupMess.GroupName = childNodes[0].InnerText.ToString();
                                                 groupInfoList.Add(groupMess);
                                             }
                                         }
@@ -312,10 +312,10 @@ namespace SearchTool.db
         {
             // Escaping keeps characters like <, > and & in a name from breaking the request XML.
             // For example, "A&B" is sent as "A&amp;B".
-            StringBuilder outParm = new StringBuilder(string.Format("<xml><group><groupname>{0}</groupname></group></xml>", SecurityElement.Escape(groupName)));
+            StringBuilder inParm = new StringBuilder(string.Format("<xml><group><groupname>{0}</groupname></group></xml>", SecurityElement.Escape(groupName)));
             int outLength = 0;           
             // No output is expected, so no buffer is passed and the output length starts at 0.
-            int ret = IpCameraControlService.IPDeviceManage(12, outParm, outParm.Length, null, ref outLength, null);
+            int ret = IpCameraControlService.IPDeviceManage(12, inParm, inParm.Length, null, ref outLength, null);
             if (0 == ret)
             {
                 LoggerSetting.WriteLog("addGroup", "root", "add group", "add group succesful");
@@ -335,9 +335,9 @@ namespace SearchTool.db
         /// <returns></returns>
         public int modGroup(int groupId, string groupName)
         {
-            StringBuilder outParm = new StringBuilder("<xml><group><groupid>" + groupId + "</groupid><groupname>" + SecurityElement.Escape(groupName) + "</groupname></group></xml>");
+            StringBuilder inParm = new StringBuilder("<xml><group><groupid>" + groupId + "</groupid><groupname>" + SecurityElement.Escape(groupName) + "</groupname></group></xml>");
             int outLength = 0;
-            int ret = IpCameraControlService.IPDeviceManage(14, outParm, outParm.Length, null, ref outLength, null);
+            int ret = IpCameraControlService.IPDeviceManage(14, inParm, inParm.Length, null, ref outLength, null);
             if (0 == ret)
             {
                 LoggerSetting.WriteLog("modGroup", "root", "modify group", "modify group succesful");
@@ -356,9 +356,9 @@ namespace SearchTool.db
         /// <returns></returns>
         public int delGroup(int groupId)
         {
-            StringBuilder outParm = new StringBuilder("<xml><group><groupid>" + groupId + "</groupid></group></xml>");
+            StringBuilder inParm = new StringBuilder("<xml><group><groupid>" + groupId + "</groupid></group></xml>");
             int outLength = 0;
-            int ret = IpCameraControlService.IPDeviceManage(13, outParm, outParm.Length, null, ref outLength, null);
+            int ret = IpCameraControlService.IPDeviceManage(13, inParm, inParm.Length, null, ref outLength, null);
             if (0 == ret)
             {
                 LoggerSetting.WriteLog("delGroup", "root", "delete group", "delete group succesful");
@@ -377,7 +377,7 @@ namespace SearchTool.db
         /// </summary>
         private unsafe string PointToString(byte* pointer, int length)
         {
-            string netString = string.Empty;
+            string result = string.Empty;
             byte[] arr = new byte[length];
             bool flag = false;
             for (int i = 0; i < length; i++)
@@ -394,8 +394,8 @@ namespace SearchTool.db
                 }
 
             }
-            netString = ArrayToString(arr);
-            return netString;
+            result = ArrayToString(arr);
+            return result;
         }
 
         //字节数组转换为字符串
