@@ -64,8 +64,8 @@ namespace SearchTool.common
         doc.Load(filePath);
         XmlNode root = doc.DocumentElement;
 
-        XmlNode localIP = root.SelectSingleNode("language");
-        localIP.InnerText = Language;
+        XmlNode languageNode = root.SelectSingleNode("language");
+        languageNode.InnerText = Language;
 
         doc.Save(filePath);
         // The new language is only saved here. It takes effect only if the user accepts the

@@ -24,51 +24,51 @@ namespace SearchTool.log
             string path = drive_path + Path.DirectorySeparatorChar + "Log";
             // Year and month are joined without padding, so May 2024 gives folder "20245" and
             // December gives "202412".
-            string path2 = path + Path.DirectorySeparatorChar + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString();
-            string path3 = path2 + Path.DirectorySeparatorChar + DateTime.Now.Day.ToString() + ".Log";
+            string monthFolder = path + Path.DirectorySeparatorChar + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString();
+            string logFile = monthFolder + Path.DirectorySeparatorChar + DateTime.Now.Day.ToString() + ".Log";
             // This tests the file path, not the folder, so CreateDirectory runs whenever the day's
             // file is missing; it does nothing if the folder already exists.
-            if (!Directory.Exists(path3))
+            if (!Directory.Exists(logFile))
             {
-                Directory.CreateDirectory(path2);
+                Directory.CreateDirectory(monthFolder);
             }
             // FileShare.None means a second concurrent writer gets an IOException instead of
             // interleaving lines.
-            FileStream fs = new FileStream(path3, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None);
-            StreamWriter m_streamWriter = new StreamWriter(fs, System.Text.Encoding.Default);
+            FileStream fs = new FileStream(logFile, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None);
+            StreamWriter streamWriter = new StreamWriter(fs, System.Text.Encoding.Default);
             // OpenOrCreate starts at offset zero, so the seek to the end is what makes each call
             // append rather than overwrite.
-            m_streamWriter.BaseStream.Seek(0, SeekOrigin.End);
-            m_streamWriter.WriteLine("{0} {1}", DateTime.Now.ToLongDateString().ToString(), msg);
-            m_streamWriter.Flush();
-            m_streamWriter.Close();
+            streamWriter.BaseStream.Seek(0, SeekOrigin.End);
+            streamWriter.WriteLine("{0} {1}", DateTime.Now.ToLongDateString().ToString(), msg);
+            streamWriter.Flush();
+            streamWriter.Close();
             fs.Close();
         }
 
         public static string Show_Command(Report obj)
         {
             StringBuilder strmsg = new StringBuilder();
-            string bolum = "======================================================";
+            string separator = "======================================================";
             // {0} is the newline, so each field lands on its own line and the block ends with the
             // separator rule.
-            strmsg.Append(string.Format("{0} DepartmentCs:{1}{0} UserName:{2}{0} DateTime:{3}{0} ErrorClass:{4}{0} State:{5}{0} ErrorCode:{6}{0} ErrorMsg:{7}{0} {8}", System.Environment.NewLine, obj.BelongDepartment, obj.UserName, obj.CreateTime, obj.ErrorClass, obj.State, obj.ErrorCode, obj.ErrorMsg, bolum));
+            strmsg.Append(string.Format("{0} DepartmentCs:{1}{0} UserName:{2}{0} DateTime:{3}{0} ErrorClass:{4}{0} State:{5}{0} ErrorCode:{6}{0} ErrorMsg:{7}{0} {8}", System.Environment.NewLine, obj.BelongDepartment, obj.UserName, obj.CreateTime, obj.ErrorClass, obj.State, obj.ErrorCode, obj.ErrorMsg, separator));
             return strmsg.ToString();
         }
 
         public static void WriteLog(string BelongDePart, string username, string errocode, string errorInfo)
         {
-            Report SreachReport = new Report();
-            string state = System.DateTime.Now.ToLongTimeString().ToString();
-            SreachReport.BelongDepartment = BelongDePart;
-            SreachReport.CreateTime = state;
+            Report report = new Report();
+            string time = System.DateTime.Now.ToLongTimeString().ToString();
+            report.BelongDepartment = BelongDePart;
+            report.CreateTime = time;
             // Every entry written through WriteLog has ErrorClass 4 and State 0; only the
             // department, user, code and message vary.
-            SreachReport.ErrorClass = 4;
-            SreachReport.UserName = username;
-            SreachReport.State = 0;
-            SreachReport.ErrorCode = errocode;
-            SreachReport.ErrorMsg = errorInfo;
-            SetLogger(SreachReport);
+            report.ErrorClass = 4;
+            report.UserName = username;
+            report.State = 0;
+            report.ErrorCode = errocode;
+            report.ErrorMsg = errorInfo;
+            SetLogger(report);
         }
 
     }
