@@ -39,8 +39,8 @@ namespace SearchTool.common
         if (nodes != null)
         {
           XmlNodeList nodeList = nodes.ChildNodes;
-          version = nodeList[0].InnerText.ToString().Trim();
-          CommonSet.language = nodeList[1].InnerText.ToString().Trim();
+          version = nodeList[0].InnerText.Trim();
+          CommonSet.language = nodeList[1].InnerText.Trim();
           setLanguage(CommonSet.language);
         }
 

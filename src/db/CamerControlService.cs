@@ -69,9 +69,9 @@ namespace SearchTool.db
                         // The first three children of the xml node are read by position as all,
                         // new and error-warning counts; a missing child or non-numeric text throws
                         // and is logged, giving an empty list.
-                        camerTypeMessage.Alldevice = int.Parse(xnl[0].InnerText.ToString());
-                        camerTypeMessage.Newdevice = int.Parse(xnl[1].InnerText.ToString());
-                        camerTypeMessage.Errorwarning = int.Parse(xnl[2].InnerText.ToString());
+                        camerTypeMessage.Alldevice = int.Parse(xnl[0].InnerText);
+                        camerTypeMessage.Newdevice = int.Parse(xnl[1].InnerText);
+                        camerTypeMessage.Errorwarning = int.Parse(xnl[2].InnerText);
                         camerTypeMessageList.Add(camerTypeMessage);
                     }
                 }

@@ -52,8 +52,8 @@ namespace SearchTool.db
 					// the catch keeps only the entries parsed so far.
 					for (int rn = 0; rn < nodelist.Count; rn++) //得到每一个组
 					{
-						int groupId = int.Parse(nodelist[rn].Attributes["id"].Value.ToString());
-						string node_type = nodelist[rn].Attributes["type"].Value.ToString();
+						int groupId = int.Parse(nodelist[rn].Attributes["id"].Value);
+						string node_type = nodelist[rn].Attributes["type"].Value;
 						// Any type other than "group" is read as a camera.
 						if (node_type.Equals("group"))
 						{
@@ -61,7 +61,7 @@ namespace SearchTool.db
 							dGroup.Id = groupId;
 							XmlNodeList attributes = nodelist[rn].ChildNodes;
 							// Groups take their name from the first child element only.
-							string attr_groupname = attributes[0].InnerText.ToString();
+							string attr_groupname = attributes[0].InnerText;
 							dGroup.GroupName = attr_groupname;
 							dGroupList.Add(dGroup);
 						}
@@ -74,17 +74,17 @@ namespace SearchTool.db
 							// children must arrive in exactly this order: ip, name, model, dhcp,
 							// netmask, dns, gateway, user, pwd, firmware, status. Fewer than 11
 							// children throws and stops the loop.
-							string attr_ip = attributes[0].InnerText.ToString();
-							string attr_name = attributes[1].InnerText.ToString();
-							string attr_model = attributes[2].InnerText.ToString();
-							string attr_dhcp = attributes[3].InnerText.ToString();
-							string attr_netmask = attributes[4].InnerText.ToString();
-							string attr_dns = attributes[5].InnerText.ToString();
-							string attr_gateway = attributes[6].InnerText.ToString();
-							string attr_user = attributes[7].InnerText.ToString();
-							string attr_pwd = attributes[8].InnerText.ToString();
-							string attr_firmware = attributes[9].InnerText.ToString();
-							string attr_status = attributes[10].InnerText.ToString();
+							string attr_ip = attributes[0].InnerText;
+							string attr_name = attributes[1].InnerText;
+							string attr_model = attributes[2].InnerText;
+							string attr_dhcp = attributes[3].InnerText;
+							string attr_netmask = attributes[4].InnerText;
+							string attr_dns = attributes[5].InnerText;
+							string attr_gateway = attributes[6].InnerText;
+							string attr_user = attributes[7].InnerText;
+							string attr_pwd = attributes[8].InnerText;
+							string attr_firmware = attributes[9].InnerText;
+							string attr_status = attributes[10].InnerText;
 							dCamera.Ip = attr_ip;
 							dCamera.Name = attr_name;
 							dCamera.Model = attr_model;
@@ -130,13 +130,13 @@ namespace SearchTool.db
 						// list is dropped.
 						XmlNode node = nodelist.Item(rn);
 						CameraMess mess = new CameraMess();
-						mess.Ip = node["ip"].InnerText.ToString();
-						mess.Mac = node["mac"].InnerText.ToString();
-						mess.Model = node["model"].InnerText.ToString();
-						mess.Status = node["status"].InnerText.ToString();
-						mess.HostName = node["hostname"].InnerText.ToString();
-						mess.Firmware = node["firmware"].InnerText.ToString();
-						mess.Version = node["version"].InnerText.ToString();
+						mess.Ip = node["ip"].InnerText;
+						mess.Mac = node["mac"].InnerText;
+						mess.Model = node["model"].InnerText;
+						mess.Status = node["status"].InnerText;
+						mess.HostName = node["hostname"].InnerText;
+						mess.Firmware = node["firmware"].InnerText;
+						mess.Version = node["version"].InnerText;
 						list.Add(mess);
 					}
 				}
@@ -169,8 +169,8 @@ namespace SearchTool.db
 					XmlNodeList nodelist = root.ChildNodes; //有给定节点的所有子节点的集合列表
 					for (int rn = 0; rn < nodelist.Count; rn++) //得到每个组
 					{
-						string groupName = nodelist[rn].Attributes["name"].Value.ToString();
-						int groupId = int.Parse(nodelist[rn].Attributes["id"].Value.ToString());
+						string groupName = nodelist[rn].Attributes["name"].Value;
+						int groupId = int.Parse(nodelist[rn].Attributes["id"].Value);
 						GroupMess group = new GroupMess();
 						group.Id = groupId;
 						group.GroupName = groupName;
@@ -181,8 +181,8 @@ namespace SearchTool.db
 						{
 							// Every subgroup element must have "name" and "id" attributes, and the
 							// id must parse as an int.
-							string subGroupName = childNodeList[entry].Attributes["name"].Value.ToString();
-							int subGroupId = int.Parse(childNodeList[entry].Attributes["id"].Value.ToString());
+							string subGroupName = childNodeList[entry].Attributes["name"].Value;
+							int subGroupId = int.Parse(childNodeList[entry].Attributes["id"].Value);
 							GroupMess subGroup = new GroupMess();
 							subGroup.SubGroupId = subGroupId;
 							subGroup.SubGroupName = subGroupName;
@@ -257,9 +257,9 @@ namespace SearchTool.db
 										XmlNodeList nodelist = root.ChildNodes; //有给定节点的所有子节点的集合列表
 										for (int rn = 0; rn < nodelist.Count; rn++) //得到每个
 										{
-											int id = int.Parse(nodelist[rn].Attributes["id"].Value.ToString());
+											int id = int.Parse(nodelist[rn].Attributes["id"].Value);
 											CameraListMess mess = new CameraListMess();
-											string strStatus = nodelist[rn].Attributes["status"].Value.ToString();
+											string strStatus = nodelist[rn].Attributes["status"].Value;
 											int intStatus = int.Parse(strStatus);
 											// Only statuses 0 and 1 map to display text. Any other
 											// value leaves Status unset, and a non-numeric status
@@ -276,51 +276,51 @@ namespace SearchTool.db
 											XmlNodeList attributes = nodelist[rn].ChildNodes;
 											for (int j = 0; j < attributes.Count; j++)
 											{
-												if (attributes[j].Name.ToString().Trim().Equals("ip"))
+												if (attributes[j].Name.Trim().Equals("ip"))
 												{
-													mess.Ip = attributes[j].InnerText.ToString().Trim();
+													mess.Ip = attributes[j].InnerText.Trim();
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("netmask"))
+												else if (attributes[j].Name.Trim().Equals("netmask"))
 												{
-													mess.Netmask = attributes[j].InnerText.ToString().Trim();
+													mess.Netmask = attributes[j].InnerText.Trim();
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("model"))
+												else if (attributes[j].Name.Trim().Equals("model"))
 												{
-													mess.Model = attributes[j].InnerText.ToString().Trim();
+													mess.Model = attributes[j].InnerText.Trim();
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("user"))
+												else if (attributes[j].Name.Trim().Equals("user"))
 												{
 													// User and password are kept untrimmed, unlike the
 													// other fields, so surrounding spaces are preserved.
 													mess.Username = attributes[j].InnerText;
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("pwd"))
+												else if (attributes[j].Name.Trim().Equals("pwd"))
 												{
 													mess.Password = attributes[j].InnerText;
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("firmware"))
+												else if (attributes[j].Name.Trim().Equals("firmware"))
 												{
-													mess.Firmware = attributes[j].InnerText.ToString().Trim();
+													mess.Firmware = attributes[j].InnerText.Trim();
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("version"))
+												else if (attributes[j].Name.Trim().Equals("version"))
 												{
 
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("name"))
+												else if (attributes[j].Name.Trim().Equals("name"))
 												{
-													mess.Name = attributes[j].InnerText.ToString().Trim();
+													mess.Name = attributes[j].InnerText.Trim();
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("manufacturer"))
+												else if (attributes[j].Name.Trim().Equals("manufacturer"))
 												{
 
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("mac"))
+												else if (attributes[j].Name.Trim().Equals("mac"))
 												{
-													mess.Mac = attributes[j].InnerText.ToString().Trim();
+													mess.Mac = attributes[j].InnerText.Trim();
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("dhcp"))
+												else if (attributes[j].Name.Trim().Equals("dhcp"))
 												{
-													string strDhcp = attributes[j].InnerText.ToString().Trim();
+													string strDhcp = attributes[j].InnerText.Trim();
 													// Only the exact text "0" means No; anything else,
 													// including an empty element, shows as Yes.
 													if (strDhcp.Equals("0"))
@@ -332,13 +332,13 @@ namespace SearchTool.db
 														mess.Dhcp = "Yes";
 													}
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("httpport"))
+												else if (attributes[j].Name.Trim().Equals("httpport"))
 												{
 													// A non-numeric port throws. The catch below then
 													// keeps only the devices added before this one.
 													mess.Httpport = int.Parse(attributes[j].InnerText.Trim());
 												}
-												else if (attributes[j].Name.ToString().Trim().Equals("streamport"))
+												else if (attributes[j].Name.Trim().Equals("streamport"))
 												{
 													mess.Streamport = int.Parse(attributes[j].InnerText.Trim());
 												}
@@ -426,13 +426,13 @@ namespace SearchTool.db
 							{
 								// A non-numeric deviceid throws and ends parsing; entries already
 								// added are still returned.
-								if (attributes[j].Name.ToString().Trim().Equals("deviceid"))
+								if (attributes[j].Name.Trim().Equals("deviceid"))
 								{
-									mess.DeviceId = int.Parse(attributes[j].InnerText.ToString().Trim());
+									mess.DeviceId = int.Parse(attributes[j].InnerText.Trim());
 								}
-								else if (attributes[j].Name.ToString().Trim().Equals("dhcp"))
+								else if (attributes[j].Name.Trim().Equals("dhcp"))
 								{
-									string strDhcp = attributes[j].InnerText.ToString().Trim();
+									string strDhcp = attributes[j].InnerText.Trim();
 									if (strDhcp.Equals("0"))
 									{
 										mess.Dhcp = "No";
@@ -442,21 +442,21 @@ namespace SearchTool.db
 										mess.Dhcp = "Yes";
 									}
 								}
-								else if (attributes[j].Name.ToString().Trim().Equals("ip"))
+								else if (attributes[j].Name.Trim().Equals("ip"))
 								{
-									mess.Ip = attributes[j].InnerText.ToString().Trim();
+									mess.Ip = attributes[j].InnerText.Trim();
 								}
-								else if (attributes[j].Name.ToString().Trim().Equals("netmask"))
+								else if (attributes[j].Name.Trim().Equals("netmask"))
 								{
-									mess.NetMask = attributes[j].InnerText.ToString().Trim();
+									mess.NetMask = attributes[j].InnerText.Trim();
 								}
-								else if (attributes[j].Name.ToString().Trim().Equals("gateway"))
+								else if (attributes[j].Name.Trim().Equals("gateway"))
 								{
-									mess.GateWay = attributes[j].InnerText.ToString().Trim();
+									mess.GateWay = attributes[j].InnerText.Trim();
 								}
-								else if (attributes[j].Name.ToString().Trim().Equals("dns"))
+								else if (attributes[j].Name.Trim().Equals("dns"))
 								{
-									mess.Dns = attributes[j].InnerText.ToString().Trim();
+									mess.Dns = attributes[j].InnerText.Trim();
 								}
 							}
 							devicelist.Add(mess);
@@ -655,8 +655,8 @@ namespace SearchTool.db
 
 								// Only the first child node is parsed; any further devices in the
 								// reply are ignored.
-								int id = int.Parse(nodelist[0].Attributes["id"].Value.ToString());
-								string strStatus = nodelist[0].Attributes["status"].Value.ToString();
+								int id = int.Parse(nodelist[0].Attributes["id"].Value);
+								string strStatus = nodelist[0].Attributes["status"].Value;
 								int intSta = int.Parse(strStatus);
 								// Binary form of the status, left-padded to three digits: 5
 								// becomes "101" and 1 becomes "001".
@@ -670,58 +670,58 @@ namespace SearchTool.db
 									mess.Status = CommonSet.GetLangageValue("AM_2178").ToString();
 								}
 								// A missing "type" attribute throws and leaves the result empty.
-								string strType = nodelist[0].Attributes["type"].Value.ToString();
+								string strType = nodelist[0].Attributes["type"].Value;
 								mess.Types = strType;
 								XmlNodeList attributes = nodelist[0].ChildNodes;
 								for (int j = 0; j < attributes.Count; j++)
 								{
-									if (attributes[j].Name.ToString().Trim().Equals("ip"))
+									if (attributes[j].Name.Trim().Equals("ip"))
 									{
-										mess.Ip = attributes[j].InnerText.ToString().Trim();
+										mess.Ip = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("mac"))
+									else if (attributes[j].Name.Trim().Equals("mac"))
 									{
-										mess.Mac = attributes[j].InnerText.ToString().Trim();
+										mess.Mac = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("netmask"))
+									else if (attributes[j].Name.Trim().Equals("netmask"))
 									{
-										mess.NetMask = attributes[j].InnerText.ToString().Trim();
+										mess.NetMask = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("model"))
+									else if (attributes[j].Name.Trim().Equals("model"))
 									{
-										mess.Model = attributes[j].InnerText.ToString().Trim();
+										mess.Model = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("user"))
+									else if (attributes[j].Name.Trim().Equals("user"))
 									{
-										mess.User = attributes[j].InnerText.ToString().Trim();
+										mess.User = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("pwd"))
+									else if (attributes[j].Name.Trim().Equals("pwd"))
 									{
-										mess.Pwd = attributes[j].InnerText.ToString().Trim();
+										mess.Pwd = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("firmware"))
+									else if (attributes[j].Name.Trim().Equals("firmware"))
 									{
-										mess.Firmware = attributes[j].InnerText.ToString().Trim();
+										mess.Firmware = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("version"))
+									else if (attributes[j].Name.Trim().Equals("version"))
 									{
-										mess.Version = attributes[j].InnerText.ToString().Trim();
+										mess.Version = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("name"))
+									else if (attributes[j].Name.Trim().Equals("name"))
 									{
-										mess.Name = attributes[j].InnerText.ToString().Trim();
+										mess.Name = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("manufacturer"))
+									else if (attributes[j].Name.Trim().Equals("manufacturer"))
 									{
 
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("dns2"))
+									else if (attributes[j].Name.Trim().Equals("dns2"))
 									{
-										mess.Dns2 = attributes[j].InnerText.ToString().Trim();
+										mess.Dns2 = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("dhcp"))
+									else if (attributes[j].Name.Trim().Equals("dhcp"))
 									{
-										string strDhcp = attributes[j].InnerText.ToString().Trim();
+										string strDhcp = attributes[j].InnerText.Trim();
 										if (strDhcp.Equals("0"))
 										{
 											mess.Dhcp = "No";
@@ -731,24 +731,24 @@ namespace SearchTool.db
 											mess.Dhcp = "Yes";
 										}
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("gateway"))
+									else if (attributes[j].Name.Trim().Equals("gateway"))
 									{
-										mess.GateWay = attributes[j].InnerText.ToString().Trim();
+										mess.GateWay = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("dns"))
+									else if (attributes[j].Name.Trim().Equals("dns"))
 									{
-										mess.Dns = attributes[j].InnerText.ToString().Trim();
+										mess.Dns = attributes[j].InnerText.Trim();
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("httpport"))
+									else if (attributes[j].Name.Trim().Equals("httpport"))
 									{
 										// Convert.ToInt32 throws on non-numeric text, which
 										// discards the whole device, since it is added only after
 										// the loop.
-										mess.HttpPort = Convert.ToInt32(attributes[j].InnerText.ToString().Trim());
+										mess.HttpPort = Convert.ToInt32(attributes[j].InnerText.Trim());
 									}
-									else if (attributes[j].Name.ToString().Trim().Equals("streamport"))
+									else if (attributes[j].Name.Trim().Equals("streamport"))
 									{
-										mess.StreamPort = Convert.ToInt32(attributes[j].InnerText.ToString().Trim());
+										mess.StreamPort = Convert.ToInt32(attributes[j].InnerText.Trim());
 
 									}
 								}

@@ -111,7 +111,7 @@ namespace SearchTool.db
           {
             XmlNodeList nodeList = nodes.ChildNodes;
             // The path is the text of the first child under <xml>; any other children are ignored.
-            path = nodeList[0].InnerText.ToString();
+            path = nodeList[0].InnerText;
           }
         }
         catch (Exception exc)

@@ -40,11 +40,11 @@ namespace SearchTool.db
 
           UserMember memberInfor = new UserMember();
 
-          memberInfor.UserName = node["name"].InnerText.ToString();
-          memberInfor.Sex = node["sex"].InnerText.ToString();
-          memberInfor.Age = int.Parse(node["age"].InnerText.ToString());
-          memberInfor.Address = node["address"].InnerText.ToString();
-          memberInfor.Telephone = node["telephone"].InnerText.ToString();
+          memberInfor.UserName = node["name"].InnerText;
+          memberInfor.Sex = node["sex"].InnerText;
+          memberInfor.Age = int.Parse(node["age"].InnerText);
+          memberInfor.Address = node["address"].InnerText;
+          memberInfor.Telephone = node["telephone"].InnerText;
 
           userList.Add(memberInfor);
         }
@@ -137,7 +137,7 @@ namespace SearchTool.db
           if (nodes != null)
           {
             XmlNodeList nodeList = nodes.ChildNodes;
-            path = nodeList[0].InnerText.ToString();
+            path = nodeList[0].InnerText;
           }
         }
         catch (Exception exc)

@@ -46,12 +46,12 @@ namespace SearchTool.db
                             GroupMess groupMess = new GroupMess();
                             // A missing id or name attribute makes this throw, which ends the loop
                             // and goes to the catch below.
-                            groupMess.Id = int.Parse(node.Attributes["id"].InnerText.ToString());
-                            if (node.Attributes["name"].InnerText.ToString().Equals("All Devices"))
+                            groupMess.Id = int.Parse(node.Attributes["id"].InnerText);
+                            if (node.Attributes["name"].InnerText.Equals("All Devices"))
                             {
                                 groupMess.GroupName = CommonSet.GetLangageValue("AM_2167").ToString();
                             }
-                            if (node.Attributes["name"].InnerText.ToString().Equals("MyGroup"))
+                            if (node.Attributes["name"].InnerText.Equals("MyGroup"))
                             {
                                 groupMess.GroupName = CommonSet.GetLangageValue("AM_2168").ToString();
                             }
@@ -96,7 +96,7 @@ namespace SearchTool.db
                         {
                             XmlNode node = nodeList.Item(i);
                             GroupMess groupMess = new GroupMess();
-                            groupMess.Id = int.Parse(node.Attributes["id"].InnerText.ToString());
+                            groupMess.Id = int.Parse(node.Attributes["id"].InnerText);
                             if (groupMess.Id == 1)
                             {
                                 XmlNodeList snodeList = node.ChildNodes;
@@ -104,12 +104,12 @@ namespace SearchTool.db
                                 {
                                     XmlNode snode = snodeList.Item(j);
                                     GroupMess subGroupMess = new GroupMess();
-                                    subGroupMess.Id = int.Parse(snode.Attributes["id"].InnerText.ToString());
-                                    if (snode.Attributes["name"].InnerText.ToString().Equals("Online Devices"))
+                                    subGroupMess.Id = int.Parse(snode.Attributes["id"].InnerText);
+                                    if (snode.Attributes["name"].InnerText.Equals("Online Devices"))
                                     {
                                         subGroupMess.GroupName = CommonSet.GetLangageValue("AM_2169").ToString();
                                     }
-                                    if (snode.Attributes["name"].InnerText.ToString().Equals("Offline Devices"))
+                                    if (snode.Attributes["name"].InnerText.Equals("Offline Devices"))
                                     {
                                         subGroupMess.GroupName = CommonSet.GetLangageValue("AM_2170").ToString();
                                     }
@@ -167,12 +167,12 @@ namespace SearchTool.db
                                 {
                                     XmlNode node = nodeList.Item(i);
                                     GroupMess groupMess = new GroupMess();
-                                    groupMess.Id = int.Parse(node.Attributes["id"].Value.ToString());
-                                    String nodeType = node.Attributes["type"].Value.ToString();
+                                    groupMess.Id = int.Parse(node.Attributes["id"].Value);
+                                    String nodeType = node.Attributes["type"].Value;
                                     if (nodeType.Equals("group"))
                                     {
                                         XmlNodeList childNodes = node.ChildNodes;
-                                        groupMess.GroupName = childNodes[0].InnerText.ToString();
+                                        groupMess.GroupName = childNodes[0].InnerText;
                                         groupInfoList.Add(groupMess);
                                     }
                                 }
@@ -206,12 +206,12 @@ namespace SearchTool.db
                                         {
                                             XmlNode node = nodeList.Item(i);
                                             GroupMess groupMess = new GroupMess();
-                                            groupMess.Id = int.Parse(node.Attributes["id"].Value.ToString());
-                                            String nodeType = node.Attributes["type"].Value.ToString();
+                                            groupMess.Id = int.Parse(node.Attributes["id"].Value);
+                                            String nodeType = node.Attributes["type"].Value;
                                             if (nodeType.Equals("group"))
                                             {
                                                 XmlNodeList childNodes = node.ChildNodes;
-                                                groupMess.GroupName = childNodes[0].InnerText.ToString();
+                                                groupMess.GroupName = childNodes[0].InnerText;
                                                 groupInfoList.Add(groupMess);
                                             }
                                         }
@@ -257,8 +257,8 @@ namespace SearchTool.db
                     {
                         XmlNode node = nodeList.Item(i);
                         GroupMess groupMess = new GroupMess();
-                        groupMess.Id = int.Parse(node.Attributes["id"].InnerText.ToString());
-                        groupMess.GroupName = node.Attributes["name"].InnerText.ToString();
+                        groupMess.Id = int.Parse(node.Attributes["id"].InnerText);
+                        groupMess.GroupName = node.Attributes["name"].InnerText;
                         groupCollect.Add(groupMess);
                     }
                 }
@@ -290,8 +290,8 @@ namespace SearchTool.db
                     {
                         XmlNode node = nodeList.Item(i);
                         GroupMess groupMess = new GroupMess();
-                        groupMess.SubGroupId = int.Parse(node["subGroupId"].InnerText.ToString());
-                        groupMess.SubGroupName = node["subGroupName"].InnerText.ToString();
+                        groupMess.SubGroupId = int.Parse(node["subGroupId"].InnerText);
+                        groupMess.SubGroupName = node["subGroupName"].InnerText;
                         groupCollect.Add(groupMess);
                     }
                 }

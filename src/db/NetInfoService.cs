@@ -38,12 +38,12 @@ namespace SearchTool.db
 
             NetMess  netInfo = new NetMess ();
 
-            netInfo.CamraId = int.Parse(node["camraId"].InnerText.ToString());
-            netInfo.Dhcp = int.Parse(node["dhcp"].InnerText.ToString());
-            netInfo.Dns = node["dns"].InnerText.ToString();
-            netInfo.GateWay = node["gateWay"].InnerText.ToString();
-            netInfo.Ip = node["ip"].InnerText.ToString();
-            netInfo.NetMask = node["netMask"].InnerText.ToString();
+            netInfo.CamraId = int.Parse(node["camraId"].InnerText);
+            netInfo.Dhcp = int.Parse(node["dhcp"].InnerText);
+            netInfo.Dns = node["dns"].InnerText;
+            netInfo.GateWay = node["gateWay"].InnerText;
+            netInfo.Ip = node["ip"].InnerText;
+            netInfo.NetMask = node["netMask"].InnerText;
 
             netInfoList.Add(netInfo);
 

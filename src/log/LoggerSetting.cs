@@ -39,7 +39,7 @@ namespace SearchTool.log
             // OpenOrCreate starts at offset zero, so the seek to the end is what makes each call
             // append rather than overwrite.
             streamWriter.BaseStream.Seek(0, SeekOrigin.End);
-            streamWriter.WriteLine("{0} {1}", DateTime.Now.ToLongDateString().ToString(), msg);
+            streamWriter.WriteLine("{0} {1}", DateTime.Now.ToLongDateString(), msg);
             streamWriter.Flush();
             streamWriter.Close();
             fs.Close();
@@ -58,7 +58,7 @@ namespace SearchTool.log
         public static void WriteLog(string BelongDePart, string username, string errocode, string errorInfo)
         {
             Report report = new Report();
-            string time = System.DateTime.Now.ToLongTimeString().ToString();
+            string time = System.DateTime.Now.ToLongTimeString();
             report.BelongDepartment = BelongDePart;
             report.CreateTime = time;
             // Every entry written through WriteLog has ErrorClass 4 and State 0; only the

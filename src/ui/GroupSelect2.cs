@@ -137,7 +137,7 @@ namespace SearchTool.ui
            void TreeView1AfterSelect(object Sender, TreeViewEventArgs e)
            {
                // Selecting either a top-level or a child node sets the target group id.
-               this.selectGroupId = treeView1.SelectedNode.Name.ToString();
+               this.selectGroupId = treeView1.SelectedNode.Name;
               
 
            }

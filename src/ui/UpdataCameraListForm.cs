@@ -161,8 +161,8 @@ namespace SearchTool.ui
 
                         if (Convert.ToDouble(s) > 2.2)
                         {
-                            if (cam.ICamModel.ToString().Contains("CAM2311P") || cam.ICamModel.ToString().Contains("CAM4371")
-                               || cam.ICamModel.ToString().Contains("CAM3371"))
+                            if (cam.ICamModel.Contains("CAM2311P") || cam.ICamModel.Contains("CAM4371")
+                               || cam.ICamModel.Contains("CAM3371"))
                             {
                                 dgvMain.Rows[i].Cells["IsSupport"].Value = "Yes";
                             }
