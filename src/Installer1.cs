@@ -104,8 +104,7 @@ namespace SearchTool
             {
                 //反安裝時，若工具仍在執行，解除安裝程序無法關閉主程序，導致無法解除安裝。
                 //故須透過此方法關閉工具。
-                Process[] processes = null;
-                processes = System.Diagnostics.Process.GetProcesses();
+                Process[] processes = System.Diagnostics.Process.GetProcesses();
                 // Closes every running process named "SearchTool", so that the uninstall can remove
                 // the tool.
                 foreach (Process p in processes)

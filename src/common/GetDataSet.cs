@@ -48,8 +48,7 @@ namespace SearchTool.common
 
                 //查询修改过的设备信息
                 IGetCameraInfo camera = new CameraInfoService();
-                List<CameraListMess> list = new List<CameraListMess>();
-                list = (List<CameraListMess>)camera.getCameraInfoByGroupId(gid);
+                List<CameraListMess> list = (List<CameraListMess>)camera.getCameraInfoByGroupId(gid);
                 for (int k = 0; k < list.Count; k++)
                 {
                     DataRow dr = dt.NewRow();

@@ -10,8 +10,7 @@ namespace SearchTool.log
     {
         public static void SetLogger(Report obj)
         {
-            string msg = "";
-            msg = Show_Command(obj);
+            string msg = Show_Command(obj);
             Logger(msg);
         }
 

@@ -73,8 +73,7 @@ namespace SearchTool.ui
                treeView1.ImageList = this.imageList1;
                //初始数据
                IGetGroupInfo groupservice = new GroupInfoService();
-               List<GroupMess> alllist = new List<GroupMess>();
-               alllist = (List<GroupMess>)groupservice.getAllGroupList();
+               List<GroupMess> alllist = (List<GroupMess>)groupservice.getAllGroupList();
                
 
                for (int i = 0; i < alllist.Count; i++)
@@ -98,19 +97,17 @@ namespace SearchTool.ui
                        //cameranum表示设备的数量
                        int cameranum = 0;
                        //第二级别
-                       List<GroupMess> allGrouplist = new List<GroupMess>();
                        // Every top-level node gets the same child nodes from getAllGroupByOther,
                        // queried again on each pass.
                        IGetGroupInfo group = new GroupInfoService();
-                       allGrouplist = (List<GroupMess>)group.getAllGroupByOther();
+                       List<GroupMess> allGrouplist = (List<GroupMess>)group.getAllGroupByOther();
                       
                        for (int k = 0; k < allGrouplist.Count; k++)
                        {
                            string groupName = allGrouplist[k].GroupName;
                            int groupId = allGrouplist[k].Id;
                            IGetCameraInfo cameraservice = new CameraInfoService();
-                           List<CameraListMess> cameralist = new List<CameraListMess>();
-                           cameralist = (List<CameraListMess>)cameraservice.getCameraInfoByGroupId(groupId);
+                           List<CameraListMess> cameralist = (List<CameraListMess>)cameraservice.getCameraInfoByGroupId(groupId);
                            int cameraListMessnum = cameralist.Count;
                            cameranum += cameraListMessnum;
                            TreeNode subtn = new TreeNode();
@@ -166,8 +163,7 @@ namespace SearchTool.ui
                        // The id came from int.ToString on a node name, so it parses.
                        int groupId = int.Parse(selectGroupId);
 
-                       DataSet gset = new DataSet();
-                       gset = new GetDataSet().getDefaultCameraInfoDataSet(groupId);
+                       DataSet gset = new GetDataSet().getDefaultCameraInfoDataSet(groupId);
                        //发现记录项分割
                        if (gset.Tables[0].Rows.Count > 0)
                        {
