@@ -44,9 +44,7 @@ namespace SearchTool.common
         }
 
         public static bool isSearchEnd = false;
-        //for task 48912 begin
         public static string language = "";
-        //for task 48912 end
 
         public static int searchType = 1;
         /// <summary>
